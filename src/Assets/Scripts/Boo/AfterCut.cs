@@ -1,0 +1,78 @@
+[System.Serializable]
+public class AfterCut : UnityEngine.MonoBehaviour {
+    public bool TextScene;
+    public string SceneName;
+    public string MovieName;
+    [UnityEngine.HideInInspector()]
+    public string NextLevel;
+    [System.NonSerialized()]
+    public static bool C1;
+    [System.NonSerialized()]
+    public static bool C2;
+    [System.NonSerialized()]
+    public static bool C3;
+    [System.NonSerialized()]
+    public static bool C4;
+    [System.NonSerialized()]
+    public static bool C5;
+    [System.NonSerialized()]
+    public static bool C6;
+    public AfterCut() {
+        SceneName = "DemoScene";
+        MovieName = ".mp4";
+        NextLevel = "Loading_0";
+    }
+    public virtual global::System.Collections.IEnumerator ready() {
+        bool i = true;
+        NextLevel = "Loading_0";
+        yield return new UnityEngine.WaitForSeconds(0.200000003f);
+        UnityEngine.Handheld.PlayFullScreenMovie(MovieName, UnityEngine.Color.black, UnityEngine.FullScreenMovieControlMode.Hidden);
+        C1 = global::System.Convert.ToBoolean(UnityEngine.PlayerPrefs.GetInt("C1") == 1);
+        C2 = global::System.Convert.ToBoolean(UnityEngine.PlayerPrefs.GetInt("C2") == 1);
+        C3 = global::System.Convert.ToBoolean(UnityEngine.PlayerPrefs.GetInt("C3") == 1);
+        C4 = global::System.Convert.ToBoolean(UnityEngine.PlayerPrefs.GetInt("C4") == 1);
+        C5 = global::System.Convert.ToBoolean(UnityEngine.PlayerPrefs.GetInt("C5") == 1);
+        C6 = global::System.Convert.ToBoolean(UnityEngine.PlayerPrefs.GetInt("C6") == 1);
+        if (C1 == i && SceneName == "DemoScene") {
+            NextLevel = "Loading_M";
+        }
+        if (global::MenuButtons.open1 == i && SceneName == "DemoScene" && !C1) {
+            C1 = true;
+        }
+        if (global::MenuButtons.open2 == i && SceneName == "DemoScene") {
+            NextLevel = "Loading_M";
+        }
+        if (global::MenuButtons.open3 == i && SceneName == "Level_2") {
+            NextLevel = "Loading_M";
+        }
+        if (global::MenuButtons.open4 == i && SceneName == "Level_3") {
+            NextLevel = "Loading_M";
+        }
+        if (global::MenuButtons.open5 == i && SceneName == "Level_4") {
+            NextLevel = "Loading_M";
+        }
+        if (global::MenuButtons.open6 == i && SceneName == "Level_5") {
+            NextLevel = "Loading_M";
+        }
+        if (SceneName == "Level_7") {
+            NextLevel = "Loading_M";
+        }
+        yield return new UnityEngine.WaitForSeconds(0.00999999978f);
+        global::UnityEngine.Debug.Log(global::System.Convert.ToString(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("C1 = ", C1), string.Empty)));
+        if (TextScene == i) {
+            UnityEngine.SceneManagement.SceneManager.LoadScene("CutScene8_1", UnityEngine.SceneManagement.LoadSceneMode.Single);
+        } else {
+            UnityEngine.SceneManagement.SceneManager.LoadScene(NextLevel, global::UnityEngine.SceneManagement.LoadSceneMode.Single);
+        }
+    }
+    public virtual void Update() {
+        UnityEngine.PlayerPrefs.SetInt("C1", global::System.Convert.ToInt32(C1));
+        UnityEngine.PlayerPrefs.SetInt("C2", global::System.Convert.ToInt32(C2));
+        UnityEngine.PlayerPrefs.SetInt("C3", global::System.Convert.ToInt32(C3));
+        UnityEngine.PlayerPrefs.SetInt("C4", global::System.Convert.ToInt32(C4));
+        UnityEngine.PlayerPrefs.SetInt("C5", global::System.Convert.ToInt32(C5));
+        UnityEngine.PlayerPrefs.SetInt("C6", global::System.Convert.ToInt32(C6));
+    }
+    public virtual void Main() {
+    }
+}

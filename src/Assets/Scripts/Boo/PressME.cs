@@ -1,0 +1,44 @@
+[System.Serializable]
+public class PressME : UnityEngine.MonoBehaviour {
+    public UnityEngine.Sprite pic2;
+    public UnityEngine.Sprite pic3;
+    public UnityEngine.GameObject h;
+    public bool d;
+    public bool a;
+    public bool b;
+    public float j;
+    public UnityEngine.GameObject sound;
+    public PressME() {
+    }
+    public virtual void Start() {
+        h = UnityEngine.GameObject.Find("1");
+    }
+    public virtual void sfx() {
+        UnityEngine.Object.Instantiate(sound, transform.position, transform.rotation);
+    }
+    public virtual void p() {
+        bool c = true;
+        sfx();
+        global::UnityEngine.Debug.Log("asd");
+        j += 1;
+        if (d == c) {
+            ((global::UnityEngine.SpriteRenderer)h.GetComponent(typeof(global::UnityEngine.SpriteRenderer))).sprite = pic2;
+            d = false;
+        }
+        if (a == c) {
+            ((global::UnityEngine.SpriteRenderer)h.GetComponent(typeof(global::UnityEngine.SpriteRenderer))).sprite = pic3;
+            a = false;
+        }
+        if (b == c) {
+            global::MenuButtons.fade = true;
+        }
+        if (j == 1) {
+            a = true;
+        }
+        if (j == 2) {
+            b = true;
+        }
+    }
+    public virtual void Main() {
+    }
+}

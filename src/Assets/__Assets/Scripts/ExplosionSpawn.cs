@@ -1,0 +1,23 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class ExplosionSpawn : MonoBehaviour
+{
+    public bool spawn;
+    public GameObject e;
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        if (spawn == true)
+        {
+            UnityEngine.Object.Instantiate(e, transform.position, transform.rotation);
+            spawn = false;
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class InvokeAnim : MonoBehaviour
+{
+    public Animator anim;
+    public bool AllowScene;
+    public float time = 8f;
+
+    public virtual void Start()
+    {
+        anim = (Animator)gameObject.GetComponent(typeof(Animator));
+    }
+
+    public virtual void Update()
+    {
+        Invoke("FinalAttack", time);
+    }
+
+    public virtual void FinalAttack()
+    {
+        anim.Play("TrunksVanish");
+    }
+}

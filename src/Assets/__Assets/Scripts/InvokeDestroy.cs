@@ -1,0 +1,19 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class InvokeDestroy : MonoBehaviour
+{
+    public float time;
+
+    public virtual void Start()
+    {
+        Invoke("Death", time);
+    }
+
+    public virtual void Death()
+    {
+        UnityEngine.Object.Destroy(gameObject);
+    }
+}

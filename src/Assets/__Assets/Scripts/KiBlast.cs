@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class KiBlast : MonoBehaviour
+{
+    public float time;
+    public GameObject Explosion;
+
+    public virtual void Start()
+    {
+        Invoke("explode", time);
+    }
+
+    public virtual void explode()
+    {
+        UnityEngine.Object.Instantiate(Explosion, transform.position, transform.rotation);
+    }
+}

@@ -1,0 +1,1054 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityEngine.UI;
+
+[Serializable]
+public class ButtonManager_ : MonoBehaviour
+{
+	public virtual void Main()
+	{
+	}
+
+	public bool is2Players;
+
+	public bool is1Players = true;
+
+	public bool is3Players;
+
+	public float x;
+
+	public float y;
+
+	public float xS1;
+
+	public float yS1;
+
+	public float xS2;
+
+	public float yS2;
+
+	public float xS3;
+
+	public float yS3;
+
+	public float barx;
+
+	public float bary;
+
+	public GameObject sfx;
+
+	public GameObject atks;
+
+	[HideInInspector()]
+	public GameObject skls;
+
+	[HideInInspector()]
+	public GameObject spec;
+
+	[HideInInspector()]
+	public GameObject over;
+
+	[HideInInspector()]
+	public GameObject menu;
+
+	public Player Player;
+
+	public bool P1 = true;
+
+	public bool P2;
+
+	public bool P3;
+
+	public GameObject TimeSlider;
+
+	public Slider TimeSlider_Sl;
+
+	[HideInInspector()]
+	public bool atksUsed;
+
+	[HideInInspector()]
+	public bool sklUsed;
+
+	[HideInInspector()]
+	public bool overUsed;
+
+	[HideInInspector()]
+	public bool specUsed;
+
+	[HideInInspector()]
+	public bool showMenu = true;
+
+	public string char_1;
+
+	public GameObject pl_1;
+
+	public string P1Name;
+
+	public string P2Name;
+
+	public string P3Name;
+
+	public SpriteRenderer pl_1_sr;
+
+	public Animator pl_1_anim;
+
+	public string Vanish1;
+
+	public string Vanish2;
+
+	public string Vanish3;
+
+	public GameObject P1Bar;
+
+	public GameObject P2Bar;
+
+	public GameObject P3Bar;
+
+	public string AttackName;
+
+	public string Skill1Name;
+
+	public string Skill2Name;
+
+	public string Spec1Name;
+
+	public string Spec2Name;
+
+	public string AttackName2;
+
+	public string Skill1Name2;
+
+	public string Skill2Name2;
+
+	public string Spec1Name2;
+
+	public string Spec2Name2;
+
+	public string AttackName3;
+
+	public string Skill1Name3;
+
+	public string Skill2Name3;
+
+	public string Spec1Name3;
+
+	public string Spec2Name3;
+
+	public GameObject ATKText_OBJ;
+
+	[HideInInspector()]
+	public Text ATKText;
+
+	public GameObject SKL1Text_OBJ;
+
+	[HideInInspector()]
+	public Text SKL1Text;
+
+	public GameObject SKL2Text_OBJ;
+
+	[HideInInspector()]
+	public Text SKL2Text;
+
+	public GameObject SPC1Text_OBJ;
+
+	[HideInInspector()]
+	public Text SPC1Text;
+
+	public GameObject SPC2Text_OBJ;
+
+	[HideInInspector()]
+	public Text SPC2Text;
+
+	public GameObject SwitchButton1;
+
+	public GameObject SwitchButton2;
+
+	public GameObject SwitchButton3;
+
+	public Text SB1Text;
+
+	public Text SB2Text;
+
+	public Text SB3Text;
+
+	[HideInInspector()]
+	public bool myround;
+
+	[HideInInspector()]
+	public bool roundEnd;
+
+	public GameObject Round;
+
+	[HideInInspector()]
+	public RoundSystem turn;
+
+	public bool p1Dead;
+
+	public bool p2Dead;
+
+	public bool p3Dead;
+
+	public GameObject Player1;
+
+	public Player Player1Script;
+
+	public GameObject Player3;
+
+	public Player Player3Script;
+
+	public GameObject Player2;
+
+	public Player Player2Script;
+
+	public bool tt = true;
+
+	public Text Potrait1_Text;
+
+	public Animator Potrait1_anim;
+
+	public Text Potrait2_Text;
+
+	public Animator Potrait2_anim;
+
+	public Text Potrait3_Text;
+
+	public Animator Potrait3_anim;
+
+	public bool a;
+
+	public bool b;
+
+	public bool c;
+
+	public GameObject VTbutton;
+
+	public float VTx;
+
+	public float VTy;
+
+	public GameObject Canvas;
+
+	public Vector3 Canvas_pos;
+
+	public bool V;
+
+	public bool h;
+
+	public bool t;
+
+	public virtual void Start()
+	{
+		bool Silent;
+		Silent = true;
+		h = true;
+		t = true;
+		Canvas = GameObject.Find("Canvas");
+		Canvas_pos = Canvas.transform.position;
+		if (is2Players == Silent)
+		{
+			SwitchButton1 = GameObject.Find("P1");
+			SwitchButton2 = GameObject.Find("P2");
+			P1Bar = GameObject.Find("bars");
+			P2Bar = GameObject.Find("barsP2");
+			Round = GameObject.Find("GameManager_");
+			turn = (RoundSystem) Round.GetComponent(typeof(RoundSystem));
+			Player1 = GameObject.Find(P1Name);
+			Player2 = GameObject.Find(P2Name);
+			Player1Script = (Player) Player1.GetComponent("Player");
+			Player2Script = (Player) Player2.GetComponent("Player");
+		}
+		if (is3Players == Silent)
+		{
+			SwitchButton1 = GameObject.Find("P1");
+			SwitchButton2 = GameObject.Find("P2");
+			SwitchButton3 = GameObject.Find("P3");
+			P1Bar = GameObject.Find("bars");
+			P2Bar = GameObject.Find("barsP2");
+			P3Bar = GameObject.Find("barsP3");
+			Round = GameObject.Find("GameManager_");
+			Player1 = GameObject.Find(P1Name);
+			Player2 = GameObject.Find(P2Name);
+			Player1Script = (Player) Player1.GetComponent("Player");
+			Player2Script = (Player) Player2.GetComponent("Player");
+			Player3 = GameObject.Find(P3Name);
+			Player3Script = (Player) Player3.GetComponent("Player");
+			turn = (RoundSystem) Round.GetComponent(typeof(RoundSystem));
+		}
+		char_1 = P1Name;
+		pl_1 = GameObject.Find(char_1);
+		this.Player = (Player) pl_1.GetComponent("Player");
+		TimeSlider_Sl = (Slider) TimeSlider.GetComponent(typeof(Slider));
+		menu = GameObject.Find("SkillMenu");
+		over = GameObject.Find("overlim");
+		atks = GameObject.Find("Attacks");
+		spec = GameObject.Find("special");
+		skls = GameObject.Find("Skill");
+		menu = GameObject.Find("SkillMenu");
+		atks.transform.position = new Vector3(-500f, -500f, 0f);
+		ATKText = (Text) ATKText_OBJ.GetComponent(typeof(Text));
+		SKL1Text = (Text) SKL1Text_OBJ.GetComponent(typeof(Text));
+		SKL2Text = (Text) SKL2Text_OBJ.GetComponent(typeof(Text));
+		SPC1Text = (Text) SPC1Text_OBJ.GetComponent(typeof(Text));
+		SPC2Text = (Text) SPC2Text_OBJ.GetComponent(typeof(Text));
+	}
+
+	public virtual void Update()
+	{
+		bool Silent;
+		Silent = true;
+		if (V == Silent)
+		{
+			VTbutton.transform.position = new Vector3(-500f, -500f, 0f);
+		}
+		if (is1Players == Silent)
+		{
+			SKL1Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Skill1Name), Convert.ToString(" ")), Convert.ToString(Player.Skill1_AuraInvest)), Convert.ToString("A"));
+			SKL2Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Skill2Name), Convert.ToString(" ")), Convert.ToString(Player.Skill2_AuraInvest)), Convert.ToString("A"));
+			SPC1Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Spec1Name), Convert.ToString(" ")), Convert.ToString(Player.Special1_remains)), Convert.ToString("x"));
+			SPC2Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Spec2Name), Convert.ToString(" +")), Convert.ToString(Player.AuraRecover)), Convert.ToString("A"));
+		}
+		pl_1 = GameObject.Find(char_1);
+		this.Player = (Player) pl_1.GetComponent("Player");
+		pl_1_sr = (SpriteRenderer) pl_1.GetComponent(typeof(SpriteRenderer));
+		pl_1_anim = (Animator) pl_1.GetComponent(typeof(Animator));
+		if (is2Players == Silent)
+		{
+			SB1Text.text = Convert.ToString(Player1Script.hpSlider.value);
+			SB2Text.text = Convert.ToString(Player2Script.hpSlider.value);
+			if (P1 == Silent)
+			{
+				char_1 = P1Name;
+				if (showMenu == Silent)
+				{
+					SwitchButton2.transform.position = Canvas_pos;
+					SwitchButton1.transform.position = new Vector3(-500f, -500f, 0f);
+				}
+				ATKText.text = AttackName;
+				SKL1Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Skill1Name), Convert.ToString(" ")), Convert.ToString(Player.Skill1_AuraInvest)), Convert.ToString("A"));
+				SKL2Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Skill2Name), Convert.ToString(" ")), Convert.ToString(Player.Skill2_AuraInvest)), Convert.ToString("A"));
+				SPC1Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Spec1Name), Convert.ToString(" ")), Convert.ToString(Player.Special1_remains)), Convert.ToString("x"));
+				SPC2Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Spec2Name), Convert.ToString(" +")), Convert.ToString(Player.AuraRecover)), Convert.ToString("A"));
+				P1Bar.transform.position = Canvas_pos;
+				P2Bar.transform.position = new Vector3(-500f, -500f, 0f);
+			}
+			if (P2 == Silent)
+			{
+				char_1 = P2Name;
+				if (showMenu == Silent)
+				{
+					SwitchButton1.transform.position = Canvas_pos;
+					SwitchButton2.transform.position = new Vector3(-500f, -500f, 0f);
+				}
+				ATKText.text = AttackName2;
+				SKL1Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Skill1Name2), Convert.ToString(" ")), Convert.ToString(Player.Skill1_AuraInvest)), Convert.ToString("A"));
+				SKL2Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Skill2Name2), Convert.ToString(" ")), Convert.ToString(Player.Skill2_AuraInvest)), Convert.ToString("A"));
+				SPC1Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Spec1Name2), Convert.ToString(" ")), Convert.ToString(Player.Special1_remains)), Convert.ToString("x"));
+				SPC2Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Spec2Name2), Convert.ToString(" +")), Convert.ToString(Player.AuraRecover)), Convert.ToString("A"));
+				P2Bar.transform.position = Canvas_pos;
+				P1Bar.transform.position = new Vector3(-500f, -500f, 0f);
+			}
+		}
+		if (is3Players == Silent)
+		{
+			SB1Text.text = Convert.ToString(Player1Script.hpSlider.value);
+			SB2Text.text = Convert.ToString(Player2Script.hpSlider.value);
+			SB3Text.text = Convert.ToString(Player3Script.hpSlider.value);
+			if (P1 == Silent)
+			{
+				char_1 = P1Name;
+				if (showMenu == Silent)
+				{
+					SwitchButton2.transform.position = Canvas_pos;
+					SwitchButton3.transform.position = Canvas_pos;
+					SwitchButton1.transform.position = new Vector3(-500f, -500f, 0f);
+				}
+				VTbutton.transform.position = new Vector3(-500f, -500f, 0f);
+				ATKText.text = AttackName;
+				SKL1Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Skill1Name), Convert.ToString(" ")), Convert.ToString(Player.Skill1_AuraInvest)), Convert.ToString("A"));
+				SKL2Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Skill2Name), Convert.ToString(" ")), Convert.ToString(Player.Skill2_AuraInvest)), Convert.ToString("A"));
+				SPC1Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Spec1Name), Convert.ToString(" ")), Convert.ToString(Player.Special1_remains)), Convert.ToString("x"));
+				SPC2Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Spec2Name), Convert.ToString(" +")), Convert.ToString(Player.AuraRecover)), Convert.ToString("A"));
+				P1Bar.transform.position = Canvas_pos;
+				P2Bar.transform.position = new Vector3(-500f, -500f, 0f);
+				P3Bar.transform.position = new Vector3(-500f, -500f, 0f);
+			}
+			if (P2 == Silent)
+			{
+				char_1 = P2Name;
+				if (showMenu == Silent)
+				{
+					SwitchButton1.transform.position = Canvas_pos;
+					SwitchButton3.transform.position = Canvas_pos;
+					SwitchButton2.transform.position = new Vector3(-500f, -500f, 0f);
+					VTbutton.transform.position = new Vector3(-500f, -500f, 0f);
+				}
+				ATKText.text = AttackName2;
+				SKL1Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Skill1Name2), Convert.ToString(" ")), Convert.ToString(Player.Skill1_AuraInvest)), Convert.ToString("A"));
+				SKL2Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Skill2Name2), Convert.ToString(" ")), Convert.ToString(Player.Skill2_AuraInvest)), Convert.ToString("A"));
+				SPC1Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Spec1Name2), Convert.ToString(" ")), Convert.ToString(Player.Special1_remains)), Convert.ToString("x"));
+				SPC2Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Spec2Name2), Convert.ToString(" +")), Convert.ToString(Player.AuraRecover)), Convert.ToString("A"));
+				P2Bar.transform.position = Canvas_pos;
+				P1Bar.transform.position = new Vector3(-500f, -500f, 0f);
+				P3Bar.transform.position = new Vector3(-500f, -500f, 0f);
+			}
+			if (P3 == Silent)
+			{
+				char_1 = P3Name;
+				if (showMenu == Silent)
+				{
+					SwitchButton1.transform.position = Canvas_pos;
+					SwitchButton2.transform.position = Canvas_pos;
+					SwitchButton3.transform.position = new Vector3(-500f, -500f, 0f);
+				}
+				VTbutton.transform.position = new Vector3(-500f, -500f, 0f);
+				ATKText.text = AttackName3;
+				SKL1Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Skill1Name3), Convert.ToString(" ")), Convert.ToString(Player.Skill1_AuraInvest)), Convert.ToString("A"));
+				SKL2Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Skill2Name3), Convert.ToString(" ")), Convert.ToString(Player.Skill2_AuraInvest)), Convert.ToString("A"));
+				SPC1Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Spec1Name3), Convert.ToString(" ")), Convert.ToString(Player.Special1_remains)), Convert.ToString("x"));
+				SPC2Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Spec2Name3), Convert.ToString(" +")), Convert.ToString(Player.AuraRecover)), Convert.ToString("A"));
+				P3Bar.transform.position = Canvas_pos;
+				P1Bar.transform.position = new Vector3(-500f, -500f, 0f);
+				P2Bar.transform.position = new Vector3(-500f, -500f, 0f);
+			}
+		}
+		Time.timeScale = TimeSlider_Sl.value;
+		RoundCheck();
+		if (!showMenu)
+		{
+			menu.transform.position = new Vector3(-500f, -500f, 0f);
+			SwitchButton2.transform.position = new Vector3(-500f, -500f, 0f);
+			SwitchButton1.transform.position = new Vector3(-500f, -500f, 0f);
+			if (is3Players == Silent)
+			{
+				SwitchButton3.transform.position = new Vector3(-500f, -500f, 0f);
+			}
+		}
+		else
+		{
+			menu.transform.position = Canvas_pos;
+		}
+		if (atksUsed == Silent)
+		{
+			atks.transform.position = Canvas_pos;
+		}
+		else
+		{
+			atks.transform.position = new Vector3(-500f, -500f, 0f);
+		}
+		if (sklUsed == Silent)
+		{
+			skls.transform.position = Canvas_pos;
+		}
+		else
+		{
+			skls.transform.position = new Vector3(-500f, -500f, 0f);
+		}
+		if (specUsed == Silent)
+		{
+			spec.transform.position = Canvas_pos;
+		}
+		else
+		{
+			spec.transform.position = new Vector3(-500f, -500f, 0f);
+		}
+		if (overUsed == Silent)
+		{
+			over.transform.position = Canvas_pos;
+			if (P2 == Silent && t == Silent)
+			{
+				VTbutton.transform.position = Canvas_pos;
+			}
+			else
+			{
+				VTbutton.transform.position = new Vector3(-500f, -500f, 0f);
+			}
+		}
+		else
+		{
+			over.transform.position = new Vector3(-500f, -500f, 0f);
+		}
+		if (is2Players == Silent)
+		{
+			if (p1Dead == Silent && !b)
+			{
+				BecomeP2();
+				Player2Script.hpSlider.value = Player2Script.hpSlider.value + 200f;
+				b = true;
+			}
+			if (p2Dead == Silent && !b)
+			{
+				BecomeP1();
+				Player1Script.hpSlider.value = Player1Script.hpSlider.value + 200f;
+				b = true;
+			}
+		}
+		if (is3Players == Silent)
+		{
+			if (p1Dead == Silent && !a)
+			{
+				if (!p2Dead)
+				{
+					BecomeP2();
+					Player2Script.hpSlider.value = Player2Script.hpSlider.value + 200f;
+					a = true;
+				}
+				else if (p2Dead == Silent && !p3Dead)
+				{
+					BecomeP3();
+					Player3Script.hpSlider.value = Player3Script.hpSlider.value + 200f;
+					a = true;
+				}
+			}
+			if (p2Dead == Silent && !b)
+			{
+				if (!p1Dead)
+				{
+					BecomeP1();
+					Player1Script.hpSlider.value = Player1Script.hpSlider.value + 200f;
+					b = true;
+				}
+				else if (p1Dead == Silent && !p3Dead)
+				{
+					BecomeP3();
+					Player3Script.hpSlider.value = Player3Script.hpSlider.value + 200f;
+					b = true;
+				}
+			}
+			if (p3Dead == Silent && !c)
+			{
+				if (!p1Dead)
+				{
+					BecomeP1();
+					Player1Script.hpSlider.value = Player1Script.hpSlider.value + 200f;
+					c = true;
+				}
+				else if (p1Dead == Silent && !p2Dead)
+				{
+					BecomeP2();
+					Player2Script.hpSlider.value = Player2Script.hpSlider.value + 200f;
+					c = true;
+				}
+			}
+		}
+	}
+
+	public virtual IEnumerator regain()
+	{
+		bool Silent;
+		Silent = true;
+		if (is3Players == Silent)
+		{
+			if (P1 == Silent)
+			{
+				if (!p2Dead)
+				{
+					if (Player2Script.hpSlider.value == Player2Script.maxHP)
+					{
+						Potrait2_Text.enabled = true;
+						Potrait2_Text.text = "Max HP";
+						Potrait2_anim.Play("PotraitHealTextAnim");
+					}
+					else
+					{
+						Player2Script.hpSlider.value = Player2Script.hpSlider.value + 50f;
+						Potrait2_Text.enabled = true;
+						Potrait2_anim.Play("PotraitHealTextAnim");
+					}
+				}
+				if (!p3Dead)
+				{
+					if (Player3Script.hpSlider.value == Player3Script.maxHP)
+					{
+						Potrait3_Text.enabled = true;
+						Potrait3_Text.text = "Max HP";
+						Potrait3_anim.Play("PotraitHealTextAnim");
+					}
+					else
+					{
+						Player3Script.hpSlider.value = Player3Script.hpSlider.value + 50f;
+						Potrait3_Text.enabled = true;
+						Potrait3_anim.Play("PotraitHealTextAnim");
+					}
+				}
+				yield return new WaitForSeconds(2f);
+				Potrait2_Text.enabled = false;
+				Potrait2_anim.Play("Empty");
+				Potrait2_Text.text = "+50";
+				Potrait3_Text.enabled = false;
+				Potrait3_anim.Play("Empty");
+				Potrait3_Text.text = "+50";
+			}
+			if (P2 == Silent)
+			{
+				if (!p1Dead)
+				{
+					if (Player1Script.hpSlider.value == Player1Script.maxHP)
+					{
+						Potrait1_Text.enabled = true;
+						Potrait1_Text.text = "Max HP";
+						Potrait1_anim.Play("PotraitHealTextAnim");
+					}
+					else
+					{
+						Player1Script.hpSlider.value = Player1Script.hpSlider.value + 50f;
+						Potrait1_Text.enabled = true;
+						Potrait1_anim.Play("PotraitHealTextAnim");
+					}
+				}
+				if (!p3Dead)
+				{
+					if (Player3Script.hpSlider.value == Player3Script.maxHP)
+					{
+						Potrait3_Text.enabled = true;
+						Potrait3_Text.text = "Max HP";
+						Potrait3_anim.Play("PotraitHealTextAnim");
+					}
+					else
+					{
+						Player3Script.hpSlider.value = Player3Script.hpSlider.value + 50f;
+						Potrait3_Text.enabled = true;
+						Potrait3_anim.Play("PotraitHealTextAnim");
+					}
+				}
+				yield return new WaitForSeconds(2f);
+				Potrait1_Text.enabled = false;
+				Potrait1_anim.Play("Empty");
+				Potrait1_Text.text = "+50";
+				Potrait3_Text.enabled = false;
+				Potrait3_anim.Play("Empty");
+				Potrait3_Text.text = "+50";
+			}
+			if (P3 == Silent)
+			{
+				if (!p1Dead)
+				{
+					if (Player1Script.hpSlider.value == Player1Script.maxHP)
+					{
+						Potrait1_Text.enabled = true;
+						Potrait1_Text.text = "Max HP";
+						Potrait1_anim.Play("PotraitHealTextAnim");
+					}
+					else
+					{
+						Player1Script.hpSlider.value = Player1Script.hpSlider.value + 50f;
+						Potrait1_Text.enabled = true;
+						Potrait1_anim.Play("PotraitHealTextAnim");
+					}
+				}
+				if (!p2Dead)
+				{
+					if (Player2Script.hpSlider.value == Player2Script.maxHP)
+					{
+						Potrait2_Text.enabled = true;
+						Potrait2_Text.text = "Max HP";
+						Potrait2_anim.Play("PotraitHealTextAnim");
+					}
+					else
+					{
+						Player2Script.hpSlider.value = Player2Script.hpSlider.value + 50f;
+						Potrait2_Text.enabled = true;
+						Potrait2_anim.Play("PotraitHealTextAnim");
+					}
+				}
+				Debug.Log("P1 and P2 regained Health");
+				yield return new WaitForSeconds(2f);
+				Potrait1_Text.enabled = false;
+				Potrait1_anim.Play("Empty");
+				Potrait1_Text.text = "+50";
+				Potrait2_Text.enabled = false;
+				Potrait2_anim.Play("Empty");
+				Potrait2_Text.text = "+50";
+			}
+		}
+		if (is2Players == Silent)
+		{
+			if (P1 == Silent && !p2Dead)
+			{
+				if (Player2Script.hpSlider.value == Player2Script.maxHP)
+				{
+					Potrait2_Text.enabled = true;
+					Potrait2_Text.text = "Max";
+					Potrait2_anim.Play("PotraitHealTextAnim");
+					yield return new WaitForSeconds(2f);
+					Potrait2_Text.enabled = false;
+					Potrait2_anim.Play("Empty");
+					Potrait2_Text.text = "+50";
+				}
+				else
+				{
+					Player2Script.hpSlider.value = Player2Script.hpSlider.value + 50f;
+					Potrait2_Text.enabled = true;
+					Potrait2_anim.Play("PotraitHealTextAnim");
+					yield return new WaitForSeconds(2f);
+					Potrait2_Text.enabled = false;
+					Potrait2_anim.Play("Empty");
+				}
+			}
+			if (P2 == Silent && !p1Dead)
+			{
+				if (Player1Script.hpSlider.value == Player1Script.maxHP)
+				{
+					Potrait1_Text.enabled = true;
+					Potrait1_Text.text = "Max HP";
+					Potrait1_anim.Play("PotraitHealTextAnim");
+					yield return new WaitForSeconds(2f);
+					Potrait1_Text.enabled = false;
+					Potrait1_anim.Play("Empty");
+					Potrait1_Text.text = "+50";
+				}
+				else
+				{
+					Player1Script.hpSlider.value = Player1Script.hpSlider.value + 50f;
+					Potrait1_Text.enabled = true;
+					Potrait1_anim.Play("PotraitHealTextAnim");
+					yield return new WaitForSeconds(2f);
+					Potrait1_Text.enabled = false;
+					Potrait1_anim.Play("Empty");
+				}
+			}
+		}
+	}
+
+	public virtual void BecomeP3()
+	{
+		if (!p3Dead)
+		{
+			pl_1_anim.Play(Vanish3);
+			Player.allowLSound = false;
+			Invoke("bP3", 0.25f);
+		}
+	}
+
+	public virtual void bP3()
+	{
+		pl_1_sr.enabled = false;
+		pl_1.transform.position = new Vector3(-500f, -500f, 0f);
+		Invoke("bP3_1", 0.1f);
+	}
+
+	public virtual void bP3_1()
+	{
+		P3 = true;
+		P1 = false;
+		P2 = false;
+		Invoke("bP3_2", 0.01f);
+	}
+
+	public virtual void bP3_2()
+	{
+		turn.isRound1 = false;
+		pl_1_anim.Play(Vanish1);
+		Invoke("bP", 0.25f);
+	}
+
+	public virtual void BecomeP1()
+	{
+		if (!p1Dead)
+		{
+			pl_1_anim.Play(Vanish2);
+			Player.allowLSound = false;
+			Invoke("bP1", 0.25f);
+		}
+	}
+
+	public virtual void BecomeP2()
+	{
+		if (!p2Dead)
+		{
+			pl_1_anim.Play(Vanish1);
+			Player.allowLSound = false;
+			Invoke("bP2", 0.25f);
+		}
+	}
+
+	public virtual void bP1()
+	{
+		pl_1_sr.enabled = false;
+		pl_1.transform.position = new Vector3(-500f, -500f, 0f);
+		Invoke("bP1_1", 0.1f);
+	}
+
+	public virtual void bP1_1()
+	{
+		P1 = true;
+		P2 = false;
+		P3 = false;
+		Invoke("bP1_2", 0.01f);
+	}
+
+	public virtual void bP1_2()
+	{
+		turn.isRound1 = false;
+		pl_1_anim.Play(Vanish1);
+		Invoke("bP", 0.25f);
+	}
+
+	public virtual void bP2()
+	{
+		pl_1_sr.enabled = false;
+		pl_1.transform.position = new Vector3(-500f, -500f, 0f);
+		Invoke("bP2_1", 0.1f);
+	}
+
+	public virtual void bP2_1()
+	{
+		P2 = true;
+		P1 = false;
+		P3 = false;
+		Invoke("bP2_2", 0.01f);
+	}
+
+	public virtual void bP2_2()
+	{
+		turn.isRound1 = false;
+		pl_1_anim.Play(Vanish2);
+		Invoke("bP", 0.25f);
+	}
+
+	public virtual void bP()
+	{
+		pl_1_sr.enabled = true;
+		pl_1_anim.Play("Empty");
+		pl_1.transform.position = new Vector3(-1.583272f, 0.0547823f, 0f);
+		Player.allowLSound = true;
+	}
+
+	public virtual void Atk()
+	{
+		Instantiate(sfx, transform.position, transform.rotation);
+		atksUsed = true;
+		Invoke("closeMenu", 0.05f);
+	}
+
+	public virtual void Overlimt()
+	{
+		Instantiate(sfx, transform.position, transform.rotation);
+		overUsed = true;
+		Invoke("closeMenu", 0.05f);
+	}
+
+	public virtual void Skl()
+	{
+		Instantiate(sfx, transform.position, transform.rotation);
+		sklUsed = true;
+		Invoke("closeMenu", 0.05f);
+	}
+
+	public virtual void Spec()
+	{
+		Instantiate(sfx, transform.position, transform.rotation);
+		specUsed = true;
+		Invoke("closeMenu", 0.05f);
+	}
+
+	public virtual void back()
+	{
+		Instantiate(sfx, transform.position, transform.rotation);
+		sklUsed = false;
+		atksUsed = false;
+		specUsed = false;
+		overUsed = false;
+		Invoke("openMenu", 0.05f);
+	}
+
+	public virtual void closeMenu()
+	{
+		showMenu = false;
+	}
+
+	public virtual void openMenu()
+	{
+		showMenu = true;
+	}
+
+	public virtual void Overlimit1()
+	{
+		bool Silent;
+		Silent = true;
+		if (myround == Silent && Player.OverlimitSlider.value == 100f)
+		{
+			managedAttack();
+			Player.OverLimitAttack = true;
+			VTbutton.transform.position = new Vector3(-500f, -500f, 0f);
+		}
+	}
+
+	public virtual void Overlimit2()
+	{
+		bool Silent;
+		Silent = true;
+		if (myround == Silent && Player.OverlimitSlider.value == 100f)
+		{
+			if (Player3Script.OverlimitSlider.value >= 50f)
+			{
+				Player3Script.OverlimitSlider.value = Player3Script.OverlimitSlider.value - 50f;
+				VTbutton.transform.position = new Vector3(-500f, -500f, 0f);
+				V = true;
+				t = false;
+				managedAttack();
+				Player.OverLimitAttack2 = true;
+			}
+		}
+	}
+
+	public virtual void Special2()
+	{
+		bool Silent;
+		Silent = true;
+		if (myround == Silent && Player.OverlimitSlider.value >= Player.OverInvest)
+		{
+			Player.OverlimitSlider.value = Player.OverlimitSlider.value - Player.OverInvest;
+			managedAttack();
+			Player.Spec2 = true;
+		}
+	}
+
+	public virtual void Special1()
+	{
+		bool Silent;
+		Silent = true;
+		if (myround == Silent && Player.Special1_remains > 0)
+		{
+			managedAttack();
+			Player.Spec1 = true;
+		}
+		else
+		{
+			Instantiate(sfx, transform.position, transform.rotation);
+		}
+	}
+
+	public virtual void Skill2()
+	{
+		bool Silent;
+		Silent = true;
+		if (myround == Silent && Player.AuraSlider.value >= Player.Skill2_AuraInvest)
+		{
+			managedAttack();
+			Player.allowSKL2 = true;
+		}
+		else
+		{
+			Instantiate(sfx, transform.position, transform.rotation);
+		}
+	}
+
+	public virtual void Attack1()
+	{
+		bool Silent;
+		Silent = true;
+		if (myround == Silent)
+		{
+			managedAttack();
+			Player.allowATK1 = true;
+		}
+	}
+
+	public virtual void Skill1()
+	{
+		bool Silent;
+		Silent = true;
+		if (myround == Silent && Player.AuraSlider.value >= Player.Skill1_AuraInvest)
+		{
+			managedAttack();
+			Player.allowSKL1 = true;
+		}
+		else
+		{
+			Instantiate(sfx, transform.position, transform.rotation);
+		}
+	}
+
+	public virtual void managedAttack()
+	{
+		Instantiate(sfx, transform.position, transform.rotation);
+		sklUsed = false;
+		atksUsed = false;
+		specUsed = false;
+		overUsed = false;
+		roundEnd = true;
+	}
+
+	public virtual void RoundCheck()
+	{
+		bool Silent;
+		Silent = true;
+		if (!myround)
+		{
+			sklUsed = false;
+			atksUsed = false;
+			specUsed = false;
+			overUsed = false;
+			closeMenu();
+		}
+		if (myround == Silent && !atksUsed && !roundEnd)
+		{
+			openMenu();
+		}
+		if (myround == Silent && !sklUsed && !roundEnd)
+		{
+			openMenu();
+		}
+		if (myround == Silent && !specUsed && !roundEnd)
+		{
+			openMenu();
+		}
+		if (myround == Silent && !overUsed && !roundEnd)
+		{
+			openMenu();
+		}
+		if (myround == Silent && !atksUsed && roundEnd == Silent)
+		{
+			closeMenu();
+		}
+		if (myround == Silent && !sklUsed && roundEnd == Silent)
+		{
+			closeMenu();
+		}
+		if (myround == Silent && !specUsed && roundEnd == Silent)
+		{
+			closeMenu();
+		}
+		if (myround == Silent && !overUsed && roundEnd == Silent)
+		{
+			closeMenu();
+		}
+		if (myround == Silent && atksUsed == Silent && roundEnd == Silent)
+		{
+			closeMenu();
+		}
+		if (myround == Silent && sklUsed == Silent && roundEnd == Silent)
+		{
+			closeMenu();
+		}
+		if (myround == Silent && specUsed == Silent && roundEnd == Silent)
+		{
+			closeMenu();
+		}
+		if (myround == Silent && overUsed == Silent && roundEnd == Silent)
+		{
+			closeMenu();
+		}
+		if (myround == Silent && atksUsed == Silent && !roundEnd)
+		{
+			closeMenu();
+		}
+		if (myround == Silent && sklUsed == Silent && !roundEnd)
+		{
+			closeMenu();
+		}
+		if (myround == Silent && specUsed == Silent && !roundEnd)
+		{
+			closeMenu();
+		}
+		if (myround == Silent && overUsed == Silent && !roundEnd)
+		{
+			closeMenu();
+		}
+	}
+
+	public ButtonManager_() {}
+}
