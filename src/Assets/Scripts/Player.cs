@@ -2379,7 +2379,6 @@ public class Player : MonoBehaviour {
 		Instantiate(FinalFlashSound, transform.position, transform.rotation);
 		OverlimitBlast_anim.Play("FinalFlash");
 		EnemyAI_.isHit = true; 
-		Invoke("SSJTrunksOverlimit_3", 4);
 	}
 	
 	public virtual void SSJTrunksOverlimit_3()

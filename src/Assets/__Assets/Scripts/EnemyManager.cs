@@ -148,13 +148,13 @@ public class EnemyManager : MonoBehaviour
         {
             LoadingScreen = "CutScene8";
             MenuButtons.open4 = true;
-            PlayerPrefs.SetInt("open4", (MenuButtons.open1) ? 1 : 0);
+            PlayerPrefs.SetInt("open4", (MenuButtons.open4) ? 1 : 0);
         }
         if (scene == "Level_5")
         {
             LoadingScreen = "CutScene10";
             MenuButtons.open5 = true;
-            PlayerPrefs.SetInt("open5", (MenuButtons.open1) ? 1 : 0);
+            PlayerPrefs.SetInt("open5", (MenuButtons.open5) ? 1 : 0);
         }
 
         yield return new WaitForSeconds(2);
