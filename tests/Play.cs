@@ -76,6 +76,19 @@ public static class Play
 		Until(() => Round() == round + 1 && Shown("SkillMenu"));
 	}
 
+	// What all the enemies have left.
+	public static float EnemyHealth()
+	{
+		float left = 0;
+		foreach (GameObject go in Engine.Objects)
+		{
+			EnemyAI enemy = go.GetComponent<EnemyAI>();
+			if (enemy != null)
+				left += enemy.HP.value;
+		}
+		return left;
+	}
+
 	public static void NoFaults()
 	{
 		Assert.DoesNotContain("Exception", Screen.ToString());
