@@ -110,7 +110,7 @@ public static class Scenes
 		foreach (Player player in players)
 		{
 			player.Enemy = foes[0].gameObject;
-			player.HasTeamMate = players.Count > 1;
+			player.HasTeamMate = players.Count == 2;
 			player.Has2TeamMate = players.Count == 3;
 			List<Player> mates = players.FindAll(p => p != player);
 			if (mates.Count > 0)

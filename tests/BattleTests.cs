@@ -38,4 +38,105 @@ public class BattleTests
 		Assert.Equal(Play.Round().ToString(), Play.Get<Text>("rCounterT").text);
 		Play.NoFaults();
 	}
+
+	[Fact]
+	public void MovesWithoutTheirCostAreRefused()
+	{
+		Play.Start("DemoScene");
+		ButtonManager_ buttons = Play.Get<ButtonManager_>("ButtonManager_");
+		Player trunks = Play.Get<Player>("Trunks");
+		trunks.AuraSlider.value = 40;
+		trunks.OverlimitSlider.value = 20;
+		trunks.Special1_remains = 0;
+		Play.Run("click ButtonManager_.Skill1", "click ButtonManager_.Skill2", "click ButtonManager_.Special1", "click ButtonManager_.Special2", "click ButtonManager_.Overlimit1");
+		Assert.NotNull(GameObject.Find("ButtonSound(Clone)"));
+		Play.Run("wait 10");
+		Assert.Equal(2, Play.Round());
+		Assert.True(buttons.myround);
+		Assert.False(buttons.roundEnd);
+		Assert.Equal(40, trunks.AuraSlider.value);
+		Assert.Equal(20, trunks.OverlimitSlider.value);
+		Assert.Equal(1500, Play.Bar("EnemyHP").value);
+
+		trunks.Special1_remains = 1;
+		Play.Move("click ButtonManager_.Special1");
+		Assert.Equal(1000, trunks.hpSlider.value);
+	}
+
+	[Fact]
+	public void OverlimitGaugeRisesWithEachHitAndShowsAtExactly100()
+	{
+		Play.Start("DemoScene");
+		Player trunks = Play.Get<Player>("Trunks");
+		Play.Move("click ButtonManager_.Attack1");
+		Play.EnemyTurn();
+		Assert.InRange(trunks.OverlimitSlider.value, 5, 11);
+		Assert.False(Play.Get<SpriteRenderer>("OverAura").enabled);
+
+		trunks.OverlimitSlider.value = 95;
+		Play.Move("click ButtonManager_.Attack1");
+		Play.EnemyTurn();
+		Assert.Equal(100, trunks.OverlimitSlider.value);
+		Assert.True(Play.Get<SpriteRenderer>("OverAura").enabled);
+		Assert.True(Play.Get<SpriteRenderer>("OverLightening").enabled);
+		Assert.True(Play.Get<AudioSource>("OverLightening").enabled);
+	}
+
+	[Theory]
+	[InlineData("DemoScene", "Black", 1)]
+	[InlineData("Level_2", "SSJ2Goku", 2)]
+	[InlineData("Level_3", "Black", 3)]
+	[InlineData("Level_6", "MergedZamasu", 6)]
+	public void WinUnlocksTheLevelAndGoesOn(string level, string enemy, int opens)
+	{
+		Play.Start(level);
+		Play.Get<EnemyAI>(enemy).HP.value = 10;
+		Play.Run("click ButtonManager_.Attack1");
+		Play.Until(() => Play.Host.Scene == "Win", 30);
+		bool[] open = { MenuButtons.open1, MenuButtons.open2, MenuButtons.open3, MenuButtons.open4, MenuButtons.open5, MenuButtons.open6 };
+		for (int n = 1; n <= 6; n++)
+		{
+			Assert.Equal(n == opens, open[n - 1]);
+			Assert.Equal(n == opens ? 1 : 0, PlayerPrefs.GetInt("open" + n));
+		}
+		Assert.Contains("level: Win", Play.Screen.ToString());
+	}
+
+	[Fact]
+	public void LoneFighterFallsAndTheLevelReloads()
+	{
+		Play.Start("DemoScene");
+		Play.Get<Player>("Trunks").hpSlider.value = 1;
+		Play.Move("click ButtonManager_.Attack1");
+		Play.Until(() => Play.Get<Animator>("Trunks").state == "TrunksDead", 30);
+		Play.Run("wait 1.9");
+		Assert.DoesNotContain("level:", Play.Screen.ToString());
+		Play.Run("wait 0.2");
+		Assert.Contains("level: DemoScene", Play.Screen.ToString());
+		Assert.Equal(1000, Play.Bar("Trunks HP").value);
+	}
+
+	[Fact]
+	public void FallenTeamMateVanishesAndTheNextTakesOverUntilAllAreDown()
+	{
+		Play.Start("Level_5");
+		ButtonManager_ buttons = Play.Get<ButtonManager_>("ButtonManager_");
+		Play.Get<Player>("GokuBlue").hpSlider.value = 1;
+		Play.Get<Player>("TrunksRage").hpSlider.value = 700;
+		Play.Move("click ButtonManager_.Attack1");
+		Slider next = Play.Bar("TrunksRage HP");
+		float before = next.value;
+		Play.Until(() => { bool dead = buttons.p1Dead; if (!dead) before = next.value; return dead; }, 30);
+		Play.Run("wait 0.02");
+		Assert.Equal(before + 200, next.value);
+		Play.Until(() => buttons.char_1 == "TrunksRage", 5);
+		Assert.False(Play.Get<SpriteRenderer>("GokuBlue").enabled);
+
+		Play.Get<Player>("TrunksRage").hpSlider.value = 0;
+		Play.Until(() => buttons.p2Dead, 30);
+		Play.Until(() => buttons.char_1 == "VegetaBlue", 5);
+		Assert.DoesNotContain("level:", Play.Screen.ToString());
+		Play.Get<Player>("VegetaBlue").hpSlider.value = 0;
+		Play.Until(() => Play.Screen.ToString().Contains("level: Level_5"), 30);
+	}
 }

@@ -46,13 +46,13 @@ public static class Play
 		return GameObject.Find(name).transform.position == GameObject.Find("Canvas").transform.position;
 	}
 
-	// Waits, a tenth of a second at a time, until the condition holds; fails after the given game seconds.
+	// Waits, a frame at a time, until the condition holds; fails after the given game seconds.
 	public static void Until(Func<bool> condition, float seconds = 60)
 	{
-		for (float waited = 0; !condition(); waited += 0.1f)
+		for (float waited = 0; !condition(); waited += Host.Frame)
 		{
 			Assert.True(waited < seconds, "waited " + seconds + " s in vain");
-			Host.Run("wait 0.1");
+			Host.Run("wait " + Host.Frame);
 		}
 	}
 
