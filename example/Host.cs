@@ -28,9 +28,9 @@ public class Host
 	{
 		Scene = scene;
 		Scenes.Build(scene);
-		Step(0);
-		if (Scene == scene && !Stopped)
-			Step(Frame);
+		// A few frames, for the scripts' first Updates to settle the opening screen.
+		for (int frame = 0; frame < 3 && Scene == scene && !Stopped; frame++)
+			Step(frame * Frame);
 		if (Scene == scene && !Stopped)
 			Print();
 	}

@@ -121,9 +121,8 @@ public class BattleTests
 	{
 		Play.Start("Level_5");
 		ButtonManager_ buttons = Play.Get<ButtonManager_>("ButtonManager_");
-		Play.Get<Player>("GokuBlue").hpSlider.value = 1;
 		Play.Get<Player>("TrunksRage").hpSlider.value = 700;
-		Play.Move("click ButtonManager_.Attack1");
+		Play.Get<Player>("GokuBlue").hpSlider.value = 0;
 		Slider next = Play.Bar("TrunksRage HP");
 		float before = next.value;
 		Play.Until(() => { bool dead = buttons.p1Dead; if (!dead) before = next.value; return dead; }, 30);

@@ -10,7 +10,7 @@ public static class Play
 	public static Host Host;
 	public static StringWriter Screen;
 
-	public static Host Start(string scene)
+	public static Host Start(string scene, Action before = null)
 	{
 		PlayerPrefs.DeleteAll();
 		Upgrade.U1 = Upgrade.U2 = Upgrade.U3 = Upgrade.U4 = Upgrade.U5 = Upgrade.U6 = false;
@@ -20,6 +20,7 @@ public static class Play
 		WinScene.rnds = 32;
 		Screen = new StringWriter();
 		Console.SetOut(Screen);
+		before?.Invoke();
 		Host = new Host(Screen);
 		Host.Load(scene);
 		return Host;
@@ -74,6 +75,7 @@ public static class Play
 	{
 		float round = Round();
 		Until(() => Round() == round + 1 && Shown("SkillMenu"));
+		Run("wait 0.02");
 	}
 
 	// What all the enemies have left.
