@@ -138,4 +138,74 @@ public class BattleTests
 		Play.Get<Player>("VegetaBlue").hpSlider.value = 0;
 		Play.Until(() => Play.Screen.ToString().Contains("level: Level_5"), 30);
 	}
+
+	[Fact]
+	public void SpeedSliderSpeedsUpPlayWhileTheClockKeepsRealTime()
+	{
+		Play.Start("DemoScene");
+		Play.Run("slide Slider 3");
+		Assert.Equal(3, Time.timeScale);
+		Play.Run("wait 9");
+		Assert.InRange(WinScene.time, 8.5f, 9.5f);
+		Play.Move("click ButtonManager_.Attack1");
+		Play.EnemyTurn();
+		Assert.Equal(Play.Round(), WinScene.rnds);
+
+		Play.Run("slide Slider 2");
+		float time = WinScene.time;
+		Play.Run("wait 10");
+		Assert.InRange(WinScene.time - time, 9.5f, 10.5f);
+
+		Play.Start("DemoScene");
+		Play.Run("slide Slider 3");
+		float round = Play.Round();
+		Play.Run("click ButtonManager_.Attack1", "wait 1.5");
+		Assert.Equal(round + 1, Play.Round());
+	}
+
+	[Fact]
+	public void EscapePausesAndThePauseMenuResumesLeavesOrQuits()
+	{
+		Host host = Play.Start("DemoScene");
+		Play.Run("key Escape");
+		Assert.True(Play.Shown("PauseMenu"));
+		Assert.NotNull(GameObject.Find("ButtonSound(Clone)"));
+		Play.Run("click EscapeScript.Resume");
+		Assert.False(Play.Shown("PauseMenu"));
+		Play.Run("click EscapeScript.Menu", "wait 0.4");
+		Assert.DoesNotContain("level:", Play.Screen.ToString());
+		Play.Run("wait 0.2");
+		Assert.Contains("level: Loading_M", Play.Screen.ToString());
+
+		host = Play.Start("DemoScene");
+		Play.Run("click EscapeScript.Quit");
+		Assert.True(host.Stopped);
+		Assert.Contains("quit", Play.Screen.ToString());
+	}
+
+	[Fact]
+	public void UpgradesStrengthenTheFighter()
+	{
+		Play.Start("DemoScene", () => { for (int n = 1; n <= 6; n++) PlayerPrefs.SetInt("U" + n, 1); });
+		Player trunks = Play.Get<Player>("Trunks");
+		Assert.Equal(7, trunks.Special1_remains);
+		Assert.Equal(303, trunks.OverlimitDMG_Damage);
+
+		trunks.AuraSlider.value = 100;
+		float before = Play.EnemyHealth();
+		Play.Move("click ButtonManager_.Attack1");
+		Assert.InRange(before - Play.EnemyHealth(), 50, 58);
+		Assert.InRange(trunks.AuraSlider.value, 110, 125);
+		Play.EnemyTurn();
+
+		trunks.hpSlider.value = 100;
+		Play.Move("click ButtonManager_.Special1");
+		Assert.InRange(trunks.hpSlider.value, 600, 700);
+		Play.EnemyTurn();
+
+		trunks.AuraSlider.value = 0;
+		trunks.OverlimitSlider.value = 30;
+		Play.Move("click ButtonManager_.Special2");
+		Assert.InRange(trunks.AuraSlider.value, 60, 111);
+	}
 }
