@@ -334,7 +334,7 @@ public static class Scenes
 	{
 		new GameObject("Skip").AddComponent<Skip>().sound = Prefab("ButtonSound");
 		InvokeLevel next = new GameObject("InvokeLevel").AddComponent<InvokeLevel>();
-		next.LevelName = "Loading_0";
+		next.LevelName = "CutScene2";
 		next.time = 30;
 		SlashSpawn slash = new GameObject("SlashSpawn").AddComponent<SlashSpawn>();
 		slash.Slash = Prefab("Slash");
@@ -344,7 +344,7 @@ public static class Scenes
 		new GameObject("ExplosionSpawn").AddComponent<ExplosionSpawn>().e = Prefab("Explosion");
 		KiBlast blast = new GameObject("KiBlast").AddComponent<KiBlast>();
 		blast.time = 2;
-		blast.Explosion = Prefab("Explosion");
+		blast.Explosion = Prefab("KiExplosion");
 		new GameObject("Smoke").AddComponent<InvokeDestroy>().time = 3;
 		Part("Trunks").AddComponent<InvokeAnim>().time = 8;
 		new GameObject("java").AddComponent<java>();

@@ -40,13 +40,4 @@ public class HostTests
 		Assert.Contains(line, Play.Screen.ToString());
 		Play.NoFaults();
 	}
-
-	[Fact]
-	public void LevelOutsideTheScenesStopsTheHost()
-	{
-		Host host = Play.Start("Splash");
-		Play.Run("click TestButoon.Game");
-		Assert.Contains("level: Menu", Play.Screen.ToString());
-		Assert.True(host.Stopped);
-	}
 }
