@@ -60,8 +60,7 @@ public static class Scenes
 	static void Battle(string level, string[] fighters, string[] enemies)
 	{
 		KeptUpgrade();
-		GameObject canvas = new GameObject("Canvas");
-		canvas.transform.position = new Vector3(400, 300, 0);
+		Canvas();
 		foreach (string effect in Effects)
 			Part(effect);
 		foreach (string panel in new[] { "SkillMenu", "Attacks", "Skill", "special", "overlim", "P1", "P2", "P3", "bars", "barsP2", "barsP3", "VTbutton" })
@@ -259,10 +258,8 @@ public static class Scenes
 	static void Upgrades()
 	{
 		KeptUpgrade();
-		GameObject canvas = new GameObject("Canvas");
-		canvas.transform.position = new Vector3(400, 300, 0);
 		UpgradeManager shop = new GameObject("UpgradeManager").AddComponent<UpgradeManager>();
-		shop.Canvas = canvas;
+		shop.Canvas = Canvas();
 		shop.LeftRightSound = Prefab("LeftRightSound");
 		shop.ButtonSound = Prefab("ButtonSound");
 		shop.Button = Panel("UpgradeButton");
@@ -285,10 +282,8 @@ public static class Scenes
 
 	static void Credits()
 	{
-		GameObject canvas = new GameObject("Canvas");
-		canvas.transform.position = new Vector3(400, 300, 0);
 		CreditsSlider credits = new GameObject("CreditsSlider").AddComponent<CreditsSlider>();
-		credits.Canvas = canvas;
+		credits.Canvas = Canvas();
 		credits.Slider_sl = Bar("Slider", -600, 600);
 		credits.Slider_sl.value = 300;
 		credits.Credits = Label("credits", "Dragon Ball battle game");
@@ -296,10 +291,8 @@ public static class Scenes
 
 	static void Tutorial()
 	{
-		GameObject canvas = new GameObject("Canvas");
-		canvas.transform.position = new Vector3(400, 300, 0);
 		switcher pages = new GameObject("switcher").AddComponent<switcher>();
-		pages.canvas = canvas;
+		pages.canvas = Canvas();
 		pages.screen = Panel("Tutorial1");
 		pages.screen1 = Panel("Tutorial2");
 		pages.screen2 = Panel("Tutorial3");
@@ -355,6 +348,13 @@ public static class Scenes
 	{
 		if (GameObject.Find("Upgrade_") == null)
 			new GameObject("Upgrade_").AddComponent<Upgrade>();
+	}
+
+	static GameObject Canvas()
+	{
+		GameObject canvas = new GameObject("Canvas");
+		canvas.transform.position = new Vector3(400, 300, 0);
+		return canvas;
 	}
 
 	static GameObject Part(string name)

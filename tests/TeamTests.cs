@@ -42,6 +42,15 @@ public class TeamTests
 		Assert.Equal("+50", Play.Get<Text>("Potrait2_Text").text);
 		Assert.True(Play.Get<Text>("Potrait2_Text").enabled);
 		Assert.Equal("Max HP", Play.Get<Text>("Potrait3_Text").text);
+
+		Play.Move("click ButtonManager_.BecomeP3");
+		Play.EnemyTurn();
+		Assert.Equal("VegetaBlue", Play.Get<ButtonManager_>("ButtonManager_").char_1);
+		Assert.True(Play.Shown("barsP3") && Play.Shown("P1") && Play.Shown("P2") && !Play.Shown("P3"));
+		Play.Move("click ButtonManager_.BecomeP1");
+		Play.EnemyTurn();
+		Assert.Equal("GokuBlue", Play.Get<ButtonManager_>("ButtonManager_").char_1);
+		Assert.True(Play.Shown("bars") && !Play.Shown("barsP3"));
 	}
 
 	[Fact]
