@@ -5,6 +5,9 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
+// The scripts share static state (PlayerPrefs, upgrades, unlocked levels, the running scene).
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public static class Play
 {
 	public static Host Host;
