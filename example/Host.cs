@@ -2,6 +2,7 @@
 // loads a scene, runs the frame loop, turns commands into clicks, key presses and slider moves, prints the screen.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -15,6 +16,9 @@ public class Host
 	public const float Frame = 0.02f;
 
 	readonly TextWriter output;
+	// Where the scene put each text, to show the texts that scripts move.
+	readonly Dictionary<GameObject, Vector3> placed = new Dictionary<GameObject, Vector3>();
+	static readonly Dictionary<string, Color> colours = new Dictionary<string, Color> { { "green", Color.green }, { "cyan", Color.cyan }, { "red", Color.red }, { "black", Color.black } };
 	public string Scene;
 	public bool Stopped;
 
@@ -28,6 +32,8 @@ public class Host
 	{
 		Scene = scene;
 		Scenes.Build(scene);
+		foreach (GameObject go in Engine.Objects)
+			placed.TryAdd(go, go.transform.position);
 		// A few frames, for the scripts' first Updates to settle the opening screen.
 		for (int frame = 0; frame < 3 && Scene == scene && !Stopped; frame++)
 			Step(frame * Frame);
@@ -44,10 +50,24 @@ public class Host
 		if (words[0] == "click" && words.Length == 2)
 			Click(words[1]);
 		else if (words[0] == "key" && words.Length == 2)
-			Step(Frame, (KeyCode)Enum.Parse(typeof(KeyCode), words[1]));
+		{
+			KeyCode key;
+			if (!Enum.TryParse(words[1], out key))
+			{
+				output.WriteLine("no such key: " + words[1]);
+				return;
+			}
+			Step(Frame, key);
+		}
 		else if (words[0] == "slide" && words.Length == 3)
 		{
-			GameObject.Find(words[1]).GetComponent<Slider>().value = float.Parse(words[2], CultureInfo.InvariantCulture);
+			Slider slider = GameObject.Find(words[1])?.GetComponent<Slider>();
+			if (slider == null)
+			{
+				output.WriteLine("nothing to slide: " + words[1]);
+				return;
+			}
+			slider.value = float.Parse(words[2], CultureInfo.InvariantCulture);
 			Step(Frame);
 		}
 		else if (words[0] == "wait" && words.Length == 2)
@@ -114,7 +134,15 @@ public class Host
 		{
 			Text text = go.GetComponent<Text>();
 			if (text != null && text.enabled)
-				output.WriteLine(go.name + ": " + text.text);
+			{
+				string colour = colours.FirstOrDefault(pair => pair.Value.Equals(text.color)).Key;
+				Vector3 place;
+				bool moved = placed.TryGetValue(go, out place) && place != go.transform.position;
+				output.WriteLine(go.name + ": " + text.text + (colour != null ? " (" + colour + ")" : "") + (moved ? " at " + go.transform.position : ""));
+			}
+			Animator animator = go.GetComponent<Animator>();
+			if (animator != null && animator.state != null)
+				output.WriteLine(go.name + " plays " + animator.state);
 			SpriteRenderer picture = go.GetComponent<SpriteRenderer>();
 			if (picture != null && picture.enabled && picture.sprite != null)
 				output.WriteLine(go.name + ": [" + picture.sprite.name + "]");
@@ -127,5 +155,8 @@ public class Host
 			string[] shown = Engine.Objects.Where(go => go != canvas && go.transform.position == canvas.transform.position).Select(go => go.name).ToArray();
 			output.WriteLine("shown: " + string.Join(", ", shown));
 		}
+		string[] clones = Engine.Objects.Where(go => go.name.EndsWith("(Clone)")).Select(go => go.name).ToArray();
+		if (clones.Length > 0)
+			output.WriteLine("spawned: " + string.Join(", ", clones));
 	}
 }

@@ -1,5 +1,6 @@
 // Plays a scene of the game from typed commands: dotnet run --project example -- <scene>
 using System;
+using UnityEngine;
 
 public static class Program
 {
@@ -15,6 +16,8 @@ public static class Program
 		string line;
 		while (!host.Stopped && (line = Console.ReadLine()) != null)
 			host.Run(line);
+		// Unity, too, writes the saved settings when the game quits.
+		PlayerPrefs.Save();
 		return 0;
 	}
 }

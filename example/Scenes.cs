@@ -139,7 +139,7 @@ public static class Scenes
 		buttons.Spec2Name = buttons.Spec2Name2 = buttons.Spec2Name3 = "Aura";
 		buttons.sfx = Prefab("ButtonSound");
 		buttons.TimeSlider = speed.gameObject;
-		buttons.ATKText_OBJ = Label("ATKText", "").gameObject;
+		buttons.ATKText_OBJ = Label("ATKText", buttons.AttackName).gameObject;
 		buttons.SKL1Text_OBJ = Label("SKL1Text", "").gameObject;
 		buttons.SKL2Text_OBJ = Label("SKL2Text", "").gameObject;
 		buttons.SPC1Text_OBJ = Label("SPC1Text", "").gameObject;
@@ -334,6 +334,7 @@ public static class Scenes
 		slash.slashStart = 1;
 		slash.slashRepeating = 2;
 		new GameObject("SpawnBlack").AddComponent<SpawnBlack>().OBJ = Prefab("BlackArrives");
+		GameObject.Find("SpawnBlack").GetComponent<SpawnBlack>().spawn = true;
 		new GameObject("ExplosionSpawn").AddComponent<ExplosionSpawn>().e = Prefab("Explosion");
 		KiBlast blast = new GameObject("KiBlast").AddComponent<KiBlast>();
 		blast.time = 2;

@@ -1,3 +1,6 @@
+using System;
+using System.Diagnostics;
+using System.IO;
 using Xunit;
 
 public class HostTests
@@ -14,6 +17,40 @@ public class HostTests
 		Assert.Matches(@"EnemyHP: 14(4[89]|50)/1500", last);
 		Assert.Matches(@"Trunks HP: (9\d\d)/1000", last);
 		Assert.Contains("rCounterT: 4", last);
+	}
+
+	[Fact]
+	public void MistypedCommandsAreAnsweredAndTheGameGoesOn()
+	{
+		Play.Start("DemoScene");
+		Assert.Contains("ATKText: Attack\n", Play.LastScreen());
+		Play.Run("slide Nothing 3", "key Space", "click Foo.bar", "click ButtonManager_.Attack1", "wait 5");
+		Assert.Contains("nothing to slide: Nothing\nno such key: Space\nnothing to click: Foo.bar\n", Play.Screen.ToString());
+		Assert.Contains("EnemyHP: 14", Play.LastScreen());
+	}
+
+	// A run of the built host in a process of its own, as a player starts the game anew.
+	static string RunGame(string scene, string input = "")
+	{
+		ProcessStartInfo start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Example.dll") + " " + scene) { RedirectStandardInput = true, RedirectStandardOutput = true };
+		using (Process game = Process.Start(start))
+		{
+			game.StandardInput.Write(input);
+			game.StandardInput.Close();
+			string screen = game.StandardOutput.ReadToEnd();
+			game.WaitForExit();
+			return screen;
+		}
+	}
+
+	[Fact]
+	public void SavedSettingsLastFromOneRunToTheNextUntilReset()
+	{
+		RunGame("Reset");
+		RunGame("Upgrades", "click UpgradeManager.right\nclick UpgradeManager.right\nclick UpgradeManager.UpgradeAndGo\nwait 3.5\n");
+		Assert.Contains("SPC1Text: Heal 7x", RunGame("DemoScene"));
+		RunGame("Reset");
+		Assert.Contains("SPC1Text: Heal 6x", RunGame("DemoScene"));
 	}
 
 	[Theory]

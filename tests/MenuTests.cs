@@ -35,7 +35,7 @@ public class MenuTests
 		Play.Run("click UpgradeManager.UpgradeAndGo", "click UpgradeManager.Main", "wait 4");
 		Assert.True(Play.Shown("UpgradeButton"));
 		Assert.Null(Level());
-		Assert.Equal(Color.green, description.color);
+		Assert.Contains("description: Heal up to 10% more (green)", Play.LastScreen());
 
 		Play.Run("click UpgradeManager.right", "click UpgradeManager.UpgradeAndGo");
 		Assert.True(Upgrade.U2);
@@ -93,7 +93,7 @@ public class MenuTests
 		Assert.Equal("1:" + (int)WinScene.time + " min", Play.Get<Text>("rank").text);
 		Assert.InRange(WinScene.time, 6, 10);
 		Assert.NotNull(GameObject.Find("RankSound(Clone)"));
-		Assert.Equal("ContinueAnim", Play.Get<Animator>("continue").state);
+		Assert.Contains("continue plays ContinueAnim", Play.LastScreen());
 
 		Play.Run("click WinScene.rdy");
 		Assert.NotNull(GameObject.Find("ButtonSound(Clone)"));
@@ -140,7 +140,7 @@ public class MenuTests
 		Transform credits = Play.Get<Text>("credits").transform;
 		Assert.Equal(new Vector3(400, -600, 0), credits.position);
 		Play.Run("slide Slider 120");
-		Assert.Equal(new Vector3(400, 120, 0), credits.position);
+		Assert.Contains("credits: Dragon Ball battle game at (400, 120, 0)", Play.LastScreen());
 		Play.Run("slide Slider -30");
 		Assert.Equal(new Vector3(400, -30, 0), credits.position);
 	}
@@ -213,24 +213,20 @@ public class MenuTests
 	public void CutSceneControlsAndEffects()
 	{
 		Play.Start("CutScene");
+		Assert.Contains("spawned: BlackArrives(Clone)\n", Play.LastScreen());
 		Play.Run("wait 1.1");
-		Assert.NotNull(GameObject.Find("Slash(Clone)"));
-		Play.Get<SpawnBlack>("SpawnBlack").spawn = true;
+		Assert.Contains("spawned: Slash(Clone)\n", Play.LastScreen());
 		Play.Get<ExplosionSpawn>("ExplosionSpawn").spawn = true;
 		Play.Run("wait 0.1");
-		Assert.Single(Engine.Objects, go => go.name == "BlackArrives(Clone)");
-		Assert.Single(Engine.Objects, go => go.name == "Explosion(Clone)");
-		Assert.False(Play.Get<SpawnBlack>("SpawnBlack").spawn);
-		Assert.Null(GameObject.Find("KiExplosion(Clone)"));
+		Assert.Contains("spawned: Slash(Clone), Explosion(Clone)\n", Play.LastScreen());
 		Play.Run("wait 0.9");
-		Assert.NotNull(GameObject.Find("KiExplosion(Clone)"));
-		Assert.Null(GameObject.Find("Slash(Clone)"));
+		Assert.Contains("spawned: Explosion(Clone), KiExplosion(Clone)\n", Play.LastScreen());
 		Play.Run("wait 1");
-		Assert.NotNull(GameObject.Find("Slash(Clone)"));
+		Assert.Contains("spawned: Slash(Clone)\n", Play.LastScreen());
 		Assert.Null(GameObject.Find("Smoke"));
-		Assert.Null(Play.Get<Animator>("Trunks").state);
+		Assert.DoesNotContain("plays", Play.LastScreen());
 		Play.Run("wait 5");
-		Assert.Equal("TrunksVanish", Play.Get<Animator>("Trunks").state);
+		Assert.Contains("Trunks plays TrunksVanish", Play.LastScreen());
 		Play.Run("wait 22");
 		Assert.Equal("CutScene2", Level());
 

@@ -35,6 +35,13 @@ public static class Play
 			Host.Run(command);
 	}
 
+	// The screen the host printed last.
+	public static string LastScreen()
+	{
+		string screen = Screen.ToString();
+		return screen.Substring(screen.LastIndexOf("-- " + Host.Scene));
+	}
+
 	public static T Get<T>(string name) where T : Component
 	{
 		return GameObject.Find(name).GetComponent<T>();

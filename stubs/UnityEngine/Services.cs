@@ -1,6 +1,8 @@
 // Stand-in for the Unity engine: time, settings, randomness, input, logging and levels.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -9,24 +11,49 @@ namespace UnityEngine
 		public static float timeScale = 1;
 	}
 
+	// Kept between runs in a file beside this assembly: read when first used, written by Save.
 	public static class PlayerPrefs
 	{
-		static readonly Dictionary<string, int> ints = new Dictionary<string, int>();
+		static readonly string file = Path.Combine(Path.GetDirectoryName(typeof(PlayerPrefs).Assembly.Location), "PlayerPrefs.txt");
+		static Dictionary<string, int> ints;
+
+		static Dictionary<string, int> Ints
+		{
+			get
+			{
+				if (ints == null)
+				{
+					ints = new Dictionary<string, int>();
+					if (File.Exists(file))
+						foreach (string line in File.ReadAllLines(file))
+						{
+							string[] pair = line.Split('=');
+							ints[pair[0]] = int.Parse(pair[1]);
+						}
+				}
+				return ints;
+			}
+		}
 
 		public static int GetInt(string key)
 		{
 			int value;
-			return ints.TryGetValue(key, out value) ? value : 0;
+			return Ints.TryGetValue(key, out value) ? value : 0;
 		}
 
 		public static void SetInt(string key, int value)
 		{
-			ints[key] = value;
+			Ints[key] = value;
 		}
 
 		public static void DeleteAll()
 		{
-			ints.Clear();
+			Ints.Clear();
+		}
+
+		public static void Save()
+		{
+			File.WriteAllLines(file, Ints.Select(pair => pair.Key + "=" + pair.Value));
 		}
 	}
 
