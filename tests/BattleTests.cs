@@ -130,6 +130,11 @@ public class BattleTests
 		Assert.Equal(before + 200, next.value);
 		Play.Until(() => buttons.char_1 == "TrunksRage", 5);
 		Assert.False(Play.Get<SpriteRenderer>("GokuBlue").enabled);
+		// Once played through, the fallen fighter's death is not played again.
+		Play.Run("wait 2");
+		Play.Get<Animator>("GokuBlue").Play("Empty");
+		Play.Run("wait 2.5");
+		Assert.Equal("Empty", Play.Get<Animator>("GokuBlue").state);
 
 		Play.Get<Player>("TrunksRage").hpSlider.value = 0;
 		Play.Until(() => buttons.p2Dead, 30);

@@ -227,6 +227,10 @@ public class MenuTests
 		Assert.DoesNotContain("plays", Play.LastScreen());
 		Play.Run("wait 5");
 		Assert.Contains("Trunks plays TrunksVanish", Play.LastScreen());
+		// The vanish is asked for once: when it has played through, it is not started again.
+		Play.Get<Animator>("Trunks").Play("Empty");
+		Play.Run("wait 1");
+		Assert.Contains("Trunks plays Empty", Play.LastScreen());
 		Play.Run("wait 22");
 		Assert.Equal("CutScene2", Level());
 

@@ -68,6 +68,8 @@ public class Player : MonoBehaviour {
 	[HideInInspector] public Slider hpSlider;
 	[HideInInspector] public bool isHit;
 	[HideInInspector] private bool doHitAnim = true;
+	[HideInInspector] private bool allowReload;
+	[HideInInspector] private bool allowDeathPlayer;
 	[HideInInspector] public bool Spec1;
 	[HideInInspector] public bool Spec2;
 	public GameObject AuraBar;
@@ -1255,10 +1257,6 @@ public class Player : MonoBehaviour {
 	public virtual IEnumerator Dead()
 	{
 		bool True = true;
-		bool allowReload;
-		allowReload = default(bool);
-		bool allowDeathPlayer;
-		allowDeathPlayer = default(bool);
 		if(isTrunks == True && !allowReload)
 		{
 			PlayerAnim.Play(DeadAnim);

@@ -12,11 +12,11 @@ public class InvokeAnim : MonoBehaviour
     public virtual void Start()
     {
         anim = (Animator)gameObject.GetComponent(typeof(Animator));
+        Invoke("FinalAttack", time);
     }
 
     public virtual void Update()
     {
-        Invoke("FinalAttack", time);
     }
 
     public virtual void FinalAttack()
