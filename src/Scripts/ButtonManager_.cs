@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -305,10 +304,10 @@ public class ButtonManager_ : MonoBehaviour
 		}
 		if (is1Players == Silent)
 		{
-			SKL1Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Skill1Name), Convert.ToString(" ")), Convert.ToString(Player.Skill1_AuraInvest)), Convert.ToString("A"));
-			SKL2Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Skill2Name), Convert.ToString(" ")), Convert.ToString(Player.Skill2_AuraInvest)), Convert.ToString("A"));
-			SPC1Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Spec1Name), Convert.ToString(" ")), Convert.ToString(Player.Special1_remains)), Convert.ToString("x"));
-			SPC2Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Spec2Name), Convert.ToString(" +")), Convert.ToString(Player.AuraRecover)), Convert.ToString("A"));
+			SKL1Text.text = Skill1Name + " " + Player.Skill1_AuraInvest + "A";
+			SKL2Text.text = Skill2Name + " " + Player.Skill2_AuraInvest + "A";
+			SPC1Text.text = Spec1Name + " " + Player.Special1_remains + "x";
+			SPC2Text.text = Spec2Name + " +" + Player.AuraRecover + "A";
 		}
 		pl_1 = GameObject.Find(char_1);
 		this.Player = (Player) pl_1.GetComponent("Player");
@@ -327,10 +326,10 @@ public class ButtonManager_ : MonoBehaviour
 					SwitchButton1.transform.position = new Vector3(-500f, -500f, 0f);
 				}
 				ATKText.text = AttackName;
-				SKL1Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Skill1Name), Convert.ToString(" ")), Convert.ToString(Player.Skill1_AuraInvest)), Convert.ToString("A"));
-				SKL2Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Skill2Name), Convert.ToString(" ")), Convert.ToString(Player.Skill2_AuraInvest)), Convert.ToString("A"));
-				SPC1Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Spec1Name), Convert.ToString(" ")), Convert.ToString(Player.Special1_remains)), Convert.ToString("x"));
-				SPC2Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Spec2Name), Convert.ToString(" +")), Convert.ToString(Player.AuraRecover)), Convert.ToString("A"));
+				SKL1Text.text = Skill1Name + " " + Player.Skill1_AuraInvest + "A";
+				SKL2Text.text = Skill2Name + " " + Player.Skill2_AuraInvest + "A";
+				SPC1Text.text = Spec1Name + " " + Player.Special1_remains + "x";
+				SPC2Text.text = Spec2Name + " +" + Player.AuraRecover + "A";
 				P1Bar.transform.position = Canvas_pos;
 				P2Bar.transform.position = new Vector3(-500f, -500f, 0f);
 			}
@@ -343,10 +342,10 @@ public class ButtonManager_ : MonoBehaviour
 					SwitchButton2.transform.position = new Vector3(-500f, -500f, 0f);
 				}
 				ATKText.text = AttackName2;
-				SKL1Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Skill1Name2), Convert.ToString(" ")), Convert.ToString(Player.Skill1_AuraInvest)), Convert.ToString("A"));
-				SKL2Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Skill2Name2), Convert.ToString(" ")), Convert.ToString(Player.Skill2_AuraInvest)), Convert.ToString("A"));
-				SPC1Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Spec1Name2), Convert.ToString(" ")), Convert.ToString(Player.Special1_remains)), Convert.ToString("x"));
-				SPC2Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Spec2Name2), Convert.ToString(" +")), Convert.ToString(Player.AuraRecover)), Convert.ToString("A"));
+				SKL1Text.text = Skill1Name2 + " " + Player.Skill1_AuraInvest + "A";
+				SKL2Text.text = Skill2Name2 + " " + Player.Skill2_AuraInvest + "A";
+				SPC1Text.text = Spec1Name2 + " " + Player.Special1_remains + "x";
+				SPC2Text.text = Spec2Name2 + " +" + Player.AuraRecover + "A";
 				P2Bar.transform.position = Canvas_pos;
 				P1Bar.transform.position = new Vector3(-500f, -500f, 0f);
 			}
@@ -367,10 +366,10 @@ public class ButtonManager_ : MonoBehaviour
 				}
 				VTbutton.transform.position = new Vector3(-500f, -500f, 0f);
 				ATKText.text = AttackName;
-				SKL1Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Skill1Name), Convert.ToString(" ")), Convert.ToString(Player.Skill1_AuraInvest)), Convert.ToString("A"));
-				SKL2Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Skill2Name), Convert.ToString(" ")), Convert.ToString(Player.Skill2_AuraInvest)), Convert.ToString("A"));
-				SPC1Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Spec1Name), Convert.ToString(" ")), Convert.ToString(Player.Special1_remains)), Convert.ToString("x"));
-				SPC2Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Spec2Name), Convert.ToString(" +")), Convert.ToString(Player.AuraRecover)), Convert.ToString("A"));
+				SKL1Text.text = Skill1Name + " " + Player.Skill1_AuraInvest + "A";
+				SKL2Text.text = Skill2Name + " " + Player.Skill2_AuraInvest + "A";
+				SPC1Text.text = Spec1Name + " " + Player.Special1_remains + "x";
+				SPC2Text.text = Spec2Name + " +" + Player.AuraRecover + "A";
 				P1Bar.transform.position = Canvas_pos;
 				P2Bar.transform.position = new Vector3(-500f, -500f, 0f);
 				P3Bar.transform.position = new Vector3(-500f, -500f, 0f);
@@ -386,10 +385,10 @@ public class ButtonManager_ : MonoBehaviour
 					VTbutton.transform.position = new Vector3(-500f, -500f, 0f);
 				}
 				ATKText.text = AttackName2;
-				SKL1Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Skill1Name2), Convert.ToString(" ")), Convert.ToString(Player.Skill1_AuraInvest)), Convert.ToString("A"));
-				SKL2Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Skill2Name2), Convert.ToString(" ")), Convert.ToString(Player.Skill2_AuraInvest)), Convert.ToString("A"));
-				SPC1Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Spec1Name2), Convert.ToString(" ")), Convert.ToString(Player.Special1_remains)), Convert.ToString("x"));
-				SPC2Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Spec2Name2), Convert.ToString(" +")), Convert.ToString(Player.AuraRecover)), Convert.ToString("A"));
+				SKL1Text.text = Skill1Name2 + " " + Player.Skill1_AuraInvest + "A";
+				SKL2Text.text = Skill2Name2 + " " + Player.Skill2_AuraInvest + "A";
+				SPC1Text.text = Spec1Name2 + " " + Player.Special1_remains + "x";
+				SPC2Text.text = Spec2Name2 + " +" + Player.AuraRecover + "A";
 				P2Bar.transform.position = Canvas_pos;
 				P1Bar.transform.position = new Vector3(-500f, -500f, 0f);
 				P3Bar.transform.position = new Vector3(-500f, -500f, 0f);
@@ -405,10 +404,10 @@ public class ButtonManager_ : MonoBehaviour
 				}
 				VTbutton.transform.position = new Vector3(-500f, -500f, 0f);
 				ATKText.text = AttackName3;
-				SKL1Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Skill1Name3), Convert.ToString(" ")), Convert.ToString(Player.Skill1_AuraInvest)), Convert.ToString("A"));
-				SKL2Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Skill2Name3), Convert.ToString(" ")), Convert.ToString(Player.Skill2_AuraInvest)), Convert.ToString("A"));
-				SPC1Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Spec1Name3), Convert.ToString(" ")), Convert.ToString(Player.Special1_remains)), Convert.ToString("x"));
-				SPC2Text.text = RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition((string) RuntimeServices.op_Addition(string.Empty, Spec2Name3), Convert.ToString(" +")), Convert.ToString(Player.AuraRecover)), Convert.ToString("A"));
+				SKL1Text.text = Skill1Name3 + " " + Player.Skill1_AuraInvest + "A";
+				SKL2Text.text = Skill2Name3 + " " + Player.Skill2_AuraInvest + "A";
+				SPC1Text.text = Spec1Name3 + " " + Player.Special1_remains + "x";
+				SPC2Text.text = Spec2Name3 + " +" + Player.AuraRecover + "A";
 				P3Bar.transform.position = Canvas_pos;
 				P1Bar.transform.position = new Vector3(-500f, -500f, 0f);
 				P2Bar.transform.position = new Vector3(-500f, -500f, 0f);

@@ -58,7 +58,7 @@ public class AfterCut : UnityEngine.MonoBehaviour {
             NextLevel = "Loading_M";
         }
         yield return new UnityEngine.WaitForSeconds(0.00999999978f);
-        global::UnityEngine.Debug.Log(global::System.Convert.ToString(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("C1 = ", C1), string.Empty)));
+        global::UnityEngine.Debug.Log("C1 = " + C1);
         if (TextScene == i) {
             UnityEngine.SceneManagement.SceneManager.LoadScene("CutScene8_1", UnityEngine.SceneManagement.LoadSceneMode.Single);
         } else {
