@@ -240,13 +240,11 @@ public class ButtonManager_ : MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool Silent;
-		Silent = true;
 		h = true;
 		t = true;
 		Canvas = GameObject.Find("Canvas");
 		Canvas_pos = Canvas.transform.position;
-		if (is2Players == Silent)
+		if (is2Players == true)
 		{
 			SwitchButton1 = GameObject.Find("P1");
 			SwitchButton2 = GameObject.Find("P2");
@@ -259,7 +257,7 @@ public class ButtonManager_ : MonoBehaviour
 			Player1Script = (Player) Player1.GetComponent("Player");
 			Player2Script = (Player) Player2.GetComponent("Player");
 		}
-		if (is3Players == Silent)
+		if (is3Players == true)
 		{
 			SwitchButton1 = GameObject.Find("P1");
 			SwitchButton2 = GameObject.Find("P2");
@@ -296,13 +294,11 @@ public class ButtonManager_ : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool Silent;
-		Silent = true;
-		if (V == Silent)
+		if (V == true)
 		{
 			VTbutton.transform.position = new Vector3(-500f, -500f, 0f);
 		}
-		if (is1Players == Silent)
+		if (is1Players == true)
 		{
 			SKL1Text.text = Skill1Name + " " + Player.Skill1_AuraInvest + "A";
 			SKL2Text.text = Skill2Name + " " + Player.Skill2_AuraInvest + "A";
@@ -313,14 +309,14 @@ public class ButtonManager_ : MonoBehaviour
 		this.Player = (Player) pl_1.GetComponent("Player");
 		pl_1_sr = (SpriteRenderer) pl_1.GetComponent(typeof(SpriteRenderer));
 		pl_1_anim = (Animator) pl_1.GetComponent(typeof(Animator));
-		if (is2Players == Silent)
+		if (is2Players == true)
 		{
 			SB1Text.text = Convert.ToString(Player1Script.hpSlider.value);
 			SB2Text.text = Convert.ToString(Player2Script.hpSlider.value);
-			if (P1 == Silent)
+			if (P1 == true)
 			{
 				char_1 = P1Name;
-				if (showMenu == Silent)
+				if (showMenu == true)
 				{
 					SwitchButton2.transform.position = Canvas_pos;
 					SwitchButton1.transform.position = new Vector3(-500f, -500f, 0f);
@@ -333,10 +329,10 @@ public class ButtonManager_ : MonoBehaviour
 				P1Bar.transform.position = Canvas_pos;
 				P2Bar.transform.position = new Vector3(-500f, -500f, 0f);
 			}
-			if (P2 == Silent)
+			if (P2 == true)
 			{
 				char_1 = P2Name;
-				if (showMenu == Silent)
+				if (showMenu == true)
 				{
 					SwitchButton1.transform.position = Canvas_pos;
 					SwitchButton2.transform.position = new Vector3(-500f, -500f, 0f);
@@ -350,15 +346,15 @@ public class ButtonManager_ : MonoBehaviour
 				P1Bar.transform.position = new Vector3(-500f, -500f, 0f);
 			}
 		}
-		if (is3Players == Silent)
+		if (is3Players == true)
 		{
 			SB1Text.text = Convert.ToString(Player1Script.hpSlider.value);
 			SB2Text.text = Convert.ToString(Player2Script.hpSlider.value);
 			SB3Text.text = Convert.ToString(Player3Script.hpSlider.value);
-			if (P1 == Silent)
+			if (P1 == true)
 			{
 				char_1 = P1Name;
-				if (showMenu == Silent)
+				if (showMenu == true)
 				{
 					SwitchButton2.transform.position = Canvas_pos;
 					SwitchButton3.transform.position = Canvas_pos;
@@ -374,10 +370,10 @@ public class ButtonManager_ : MonoBehaviour
 				P2Bar.transform.position = new Vector3(-500f, -500f, 0f);
 				P3Bar.transform.position = new Vector3(-500f, -500f, 0f);
 			}
-			if (P2 == Silent)
+			if (P2 == true)
 			{
 				char_1 = P2Name;
-				if (showMenu == Silent)
+				if (showMenu == true)
 				{
 					SwitchButton1.transform.position = Canvas_pos;
 					SwitchButton3.transform.position = Canvas_pos;
@@ -393,10 +389,10 @@ public class ButtonManager_ : MonoBehaviour
 				P1Bar.transform.position = new Vector3(-500f, -500f, 0f);
 				P3Bar.transform.position = new Vector3(-500f, -500f, 0f);
 			}
-			if (P3 == Silent)
+			if (P3 == true)
 			{
 				char_1 = P3Name;
-				if (showMenu == Silent)
+				if (showMenu == true)
 				{
 					SwitchButton1.transform.position = Canvas_pos;
 					SwitchButton2.transform.position = Canvas_pos;
@@ -420,7 +416,7 @@ public class ButtonManager_ : MonoBehaviour
 			menu.transform.position = new Vector3(-500f, -500f, 0f);
 			SwitchButton2.transform.position = new Vector3(-500f, -500f, 0f);
 			SwitchButton1.transform.position = new Vector3(-500f, -500f, 0f);
-			if (is3Players == Silent)
+			if (is3Players == true)
 			{
 				SwitchButton3.transform.position = new Vector3(-500f, -500f, 0f);
 			}
@@ -429,7 +425,7 @@ public class ButtonManager_ : MonoBehaviour
 		{
 			menu.transform.position = Canvas_pos;
 		}
-		if (atksUsed == Silent)
+		if (atksUsed == true)
 		{
 			atks.transform.position = Canvas_pos;
 		}
@@ -437,7 +433,7 @@ public class ButtonManager_ : MonoBehaviour
 		{
 			atks.transform.position = new Vector3(-500f, -500f, 0f);
 		}
-		if (sklUsed == Silent)
+		if (sklUsed == true)
 		{
 			skls.transform.position = Canvas_pos;
 		}
@@ -445,7 +441,7 @@ public class ButtonManager_ : MonoBehaviour
 		{
 			skls.transform.position = new Vector3(-500f, -500f, 0f);
 		}
-		if (specUsed == Silent)
+		if (specUsed == true)
 		{
 			spec.transform.position = Canvas_pos;
 		}
@@ -453,10 +449,10 @@ public class ButtonManager_ : MonoBehaviour
 		{
 			spec.transform.position = new Vector3(-500f, -500f, 0f);
 		}
-		if (overUsed == Silent)
+		if (overUsed == true)
 		{
 			over.transform.position = Canvas_pos;
-			if (P2 == Silent && t == Silent)
+			if (P2 == true && t == true)
 			{
 				VTbutton.transform.position = Canvas_pos;
 			}
@@ -469,24 +465,24 @@ public class ButtonManager_ : MonoBehaviour
 		{
 			over.transform.position = new Vector3(-500f, -500f, 0f);
 		}
-		if (is2Players == Silent)
+		if (is2Players == true)
 		{
-			if (p1Dead == Silent && !b)
+			if (p1Dead == true && !b)
 			{
 				BecomeP2();
 				Player2Script.hpSlider.value = Player2Script.hpSlider.value + 200f;
 				b = true;
 			}
-			if (p2Dead == Silent && !b)
+			if (p2Dead == true && !b)
 			{
 				BecomeP1();
 				Player1Script.hpSlider.value = Player1Script.hpSlider.value + 200f;
 				b = true;
 			}
 		}
-		if (is3Players == Silent)
+		if (is3Players == true)
 		{
-			if (p1Dead == Silent && !a)
+			if (p1Dead == true && !a)
 			{
 				if (!p2Dead)
 				{
@@ -494,14 +490,14 @@ public class ButtonManager_ : MonoBehaviour
 					Player2Script.hpSlider.value = Player2Script.hpSlider.value + 200f;
 					a = true;
 				}
-				else if (p2Dead == Silent && !p3Dead)
+				else if (p2Dead == true && !p3Dead)
 				{
 					BecomeP3();
 					Player3Script.hpSlider.value = Player3Script.hpSlider.value + 200f;
 					a = true;
 				}
 			}
-			if (p2Dead == Silent && !b)
+			if (p2Dead == true && !b)
 			{
 				if (!p1Dead)
 				{
@@ -509,14 +505,14 @@ public class ButtonManager_ : MonoBehaviour
 					Player1Script.hpSlider.value = Player1Script.hpSlider.value + 200f;
 					b = true;
 				}
-				else if (p1Dead == Silent && !p3Dead)
+				else if (p1Dead == true && !p3Dead)
 				{
 					BecomeP3();
 					Player3Script.hpSlider.value = Player3Script.hpSlider.value + 200f;
 					b = true;
 				}
 			}
-			if (p3Dead == Silent && !c)
+			if (p3Dead == true && !c)
 			{
 				if (!p1Dead)
 				{
@@ -524,7 +520,7 @@ public class ButtonManager_ : MonoBehaviour
 					Player1Script.hpSlider.value = Player1Script.hpSlider.value + 200f;
 					c = true;
 				}
-				else if (p1Dead == Silent && !p2Dead)
+				else if (p1Dead == true && !p2Dead)
 				{
 					BecomeP2();
 					Player2Script.hpSlider.value = Player2Script.hpSlider.value + 200f;
@@ -536,11 +532,9 @@ public class ButtonManager_ : MonoBehaviour
 
 	public virtual IEnumerator regain()
 	{
-		bool Silent;
-		Silent = true;
-		if (is3Players == Silent)
+		if (is3Players == true)
 		{
-			if (P1 == Silent)
+			if (P1 == true)
 			{
 				if (!p2Dead)
 				{
@@ -580,7 +574,7 @@ public class ButtonManager_ : MonoBehaviour
 				Potrait3_anim.Play("Empty");
 				Potrait3_Text.text = "+50";
 			}
-			if (P2 == Silent)
+			if (P2 == true)
 			{
 				if (!p1Dead)
 				{
@@ -620,7 +614,7 @@ public class ButtonManager_ : MonoBehaviour
 				Potrait3_anim.Play("Empty");
 				Potrait3_Text.text = "+50";
 			}
-			if (P3 == Silent)
+			if (P3 == true)
 			{
 				if (!p1Dead)
 				{
@@ -662,9 +656,9 @@ public class ButtonManager_ : MonoBehaviour
 				Potrait2_Text.text = "+50";
 			}
 		}
-		if (is2Players == Silent)
+		if (is2Players == true)
 		{
-			if (P1 == Silent && !p2Dead)
+			if (P1 == true && !p2Dead)
 			{
 				if (Player2Script.hpSlider.value == Player2Script.maxHP)
 				{
@@ -686,7 +680,7 @@ public class ButtonManager_ : MonoBehaviour
 					Potrait2_anim.Play("Empty");
 				}
 			}
-			if (P2 == Silent && !p1Dead)
+			if (P2 == true && !p1Dead)
 			{
 				if (Player1Script.hpSlider.value == Player1Script.maxHP)
 				{
@@ -865,9 +859,7 @@ public class ButtonManager_ : MonoBehaviour
 
 	public virtual void Overlimit1()
 	{
-		bool Silent;
-		Silent = true;
-		if (myround == Silent && Player.OverlimitSlider.value == 100f)
+		if (myround == true && Player.OverlimitSlider.value == 100f)
 		{
 			managedAttack();
 			Player.OverLimitAttack = true;
@@ -877,9 +869,7 @@ public class ButtonManager_ : MonoBehaviour
 
 	public virtual void Overlimit2()
 	{
-		bool Silent;
-		Silent = true;
-		if (myround == Silent && Player.OverlimitSlider.value == 100f)
+		if (myround == true && Player.OverlimitSlider.value == 100f)
 		{
 			if (Player3Script.OverlimitSlider.value >= 50f)
 			{
@@ -895,9 +885,7 @@ public class ButtonManager_ : MonoBehaviour
 
 	public virtual void Special2()
 	{
-		bool Silent;
-		Silent = true;
-		if (myround == Silent && Player.OverlimitSlider.value >= Player.OverInvest)
+		if (myround == true && Player.OverlimitSlider.value >= Player.OverInvest)
 		{
 			Player.OverlimitSlider.value = Player.OverlimitSlider.value - Player.OverInvest;
 			managedAttack();
@@ -907,9 +895,7 @@ public class ButtonManager_ : MonoBehaviour
 
 	public virtual void Special1()
 	{
-		bool Silent;
-		Silent = true;
-		if (myround == Silent && Player.Special1_remains > 0)
+		if (myround == true && Player.Special1_remains > 0)
 		{
 			managedAttack();
 			Player.Spec1 = true;
@@ -922,9 +908,7 @@ public class ButtonManager_ : MonoBehaviour
 
 	public virtual void Skill2()
 	{
-		bool Silent;
-		Silent = true;
-		if (myround == Silent && Player.AuraSlider.value >= Player.Skill2_AuraInvest)
+		if (myround == true && Player.AuraSlider.value >= Player.Skill2_AuraInvest)
 		{
 			managedAttack();
 			Player.allowSKL2 = true;
@@ -937,9 +921,7 @@ public class ButtonManager_ : MonoBehaviour
 
 	public virtual void Attack1()
 	{
-		bool Silent;
-		Silent = true;
-		if (myround == Silent)
+		if (myround == true)
 		{
 			managedAttack();
 			Player.allowATK1 = true;
@@ -948,9 +930,7 @@ public class ButtonManager_ : MonoBehaviour
 
 	public virtual void Skill1()
 	{
-		bool Silent;
-		Silent = true;
-		if (myround == Silent && Player.AuraSlider.value >= Player.Skill1_AuraInvest)
+		if (myround == true && Player.AuraSlider.value >= Player.Skill1_AuraInvest)
 		{
 			managedAttack();
 			Player.allowSKL1 = true;
@@ -973,8 +953,6 @@ public class ButtonManager_ : MonoBehaviour
 
 	public virtual void RoundCheck()
 	{
-		bool Silent;
-		Silent = true;
 		if (!myround)
 		{
 			sklUsed = false;
@@ -983,67 +961,67 @@ public class ButtonManager_ : MonoBehaviour
 			overUsed = false;
 			closeMenu();
 		}
-		if (myround == Silent && !atksUsed && !roundEnd)
+		if (myround == true && !atksUsed && !roundEnd)
 		{
 			openMenu();
 		}
-		if (myround == Silent && !sklUsed && !roundEnd)
+		if (myround == true && !sklUsed && !roundEnd)
 		{
 			openMenu();
 		}
-		if (myround == Silent && !specUsed && !roundEnd)
+		if (myround == true && !specUsed && !roundEnd)
 		{
 			openMenu();
 		}
-		if (myround == Silent && !overUsed && !roundEnd)
+		if (myround == true && !overUsed && !roundEnd)
 		{
 			openMenu();
 		}
-		if (myround == Silent && !atksUsed && roundEnd == Silent)
+		if (myround == true && !atksUsed && roundEnd == true)
 		{
 			closeMenu();
 		}
-		if (myround == Silent && !sklUsed && roundEnd == Silent)
+		if (myround == true && !sklUsed && roundEnd == true)
 		{
 			closeMenu();
 		}
-		if (myround == Silent && !specUsed && roundEnd == Silent)
+		if (myround == true && !specUsed && roundEnd == true)
 		{
 			closeMenu();
 		}
-		if (myround == Silent && !overUsed && roundEnd == Silent)
+		if (myround == true && !overUsed && roundEnd == true)
 		{
 			closeMenu();
 		}
-		if (myround == Silent && atksUsed == Silent && roundEnd == Silent)
+		if (myround == true && atksUsed == true && roundEnd == true)
 		{
 			closeMenu();
 		}
-		if (myround == Silent && sklUsed == Silent && roundEnd == Silent)
+		if (myround == true && sklUsed == true && roundEnd == true)
 		{
 			closeMenu();
 		}
-		if (myround == Silent && specUsed == Silent && roundEnd == Silent)
+		if (myround == true && specUsed == true && roundEnd == true)
 		{
 			closeMenu();
 		}
-		if (myround == Silent && overUsed == Silent && roundEnd == Silent)
+		if (myround == true && overUsed == true && roundEnd == true)
 		{
 			closeMenu();
 		}
-		if (myround == Silent && atksUsed == Silent && !roundEnd)
+		if (myround == true && atksUsed == true && !roundEnd)
 		{
 			closeMenu();
 		}
-		if (myround == Silent && sklUsed == Silent && !roundEnd)
+		if (myround == true && sklUsed == true && !roundEnd)
 		{
 			closeMenu();
 		}
-		if (myround == Silent && specUsed == Silent && !roundEnd)
+		if (myround == true && specUsed == true && !roundEnd)
 		{
 			closeMenu();
 		}
-		if (myround == Silent && overUsed == Silent && !roundEnd)
+		if (myround == true && overUsed == true && !roundEnd)
 		{
 			closeMenu();
 		}

@@ -233,7 +233,6 @@ public class Player : MonoBehaviour {
 	//	Start
 	public virtual void Start()
 	{
-		bool True = true;
 		GameObject UpgradeGO = GameObject.Find("Upgrade_");
 		Upgrade Upgrade_Script = (Upgrade)UpgradeGO.GetComponent(typeof(Upgrade));
 		Upgrade1 = Upgrade.U1;
@@ -242,13 +241,13 @@ public class Player : MonoBehaviour {
 		Upgrade4 = Upgrade.U4;
 		Upgrade5 = Upgrade.U5;
 		Upgrade6 = Upgrade.U6;
-		if(Upgrade6 == True)
+		if(Upgrade6 == true)
 		{
 			float percentageOfDamageOverlimitDMG_Damage = OverlimitDMG_Damage / 100 * 1;
 			int OverlimitDMG_DamageMaxDMG = (int)(OverlimitDMG_Damage + percentageOfDamageOverlimitDMG_Damage);
 			OverlimitDMG_Damage = OverlimitDMG_DamageMaxDMG;
 		}
-		if(Upgrade3 == True)
+		if(Upgrade3 == true)
 		{
 			Special1_remains += 1;
 		}
@@ -257,16 +256,16 @@ public class Player : MonoBehaviour {
 		Heal = maxHP / 100 * 50;
 	
 		AOA = true;
-		if(is2Enemys == True)
+		if(is2Enemys == true)
 		{
 			EnemyManagerGO = GameObject.Find("Enemys");
 			ButtonManager = GameObject.Find("ButtonManager_");
 			EnemyManagerScript = (EnemyManager)EnemyManagerGO.GetComponent(typeof(EnemyManager));
 			ButtonManagerScript = (ButtonManager_)ButtonManager.GetComponent(typeof(ButtonManager_));
 		}
-		if(HasTeamMate == True)
+		if(HasTeamMate == true)
 			TeamMateScript = (Player)TeamMate.GetComponent(typeof(Player));
-		if(Has2TeamMate == True)
+		if(Has2TeamMate == true)
 		{
 			TeamMateScript = (Player)TeamMate.GetComponent(typeof(Player));
 			TeamMate2Script = (Player)TeamMate2.GetComponent(typeof(Player));
@@ -285,7 +284,7 @@ public class Player : MonoBehaviour {
 		Aura_sr = (SpriteRenderer)Aura.GetComponent(typeof(SpriteRenderer));
 		
 		
-		if(isTrunks == True)
+		if(isTrunks == true)
 		{
 			Beam_sr = (SpriteRenderer)Beam.GetComponent(typeof(SpriteRenderer));
 			Beam_anim = (Animator)Beam.GetComponent(typeof(Animator));
@@ -342,7 +341,7 @@ public class Player : MonoBehaviour {
 			turn = (RoundSystem)Round.GetComponent(typeof(RoundSystem));
 		}
 		
-		if(isVegetaBlue == True)
+		if(isVegetaBlue == true)
 		{			
 			
 			hpSlider = (Slider)HpBar.GetComponent(typeof(Slider));
@@ -402,7 +401,7 @@ public class Player : MonoBehaviour {
 				EnemyAI_ = (EnemyAI)Enemy.GetComponent(typeof(EnemyAI));
 			
 		}
-		if(isGokuBlue == True)
+		if(isGokuBlue == true)
 		{
 
 			OverlimitBlast_anim = (Animator)OverlimitBlast.GetComponent(typeof(Animator));
@@ -462,7 +461,7 @@ public class Player : MonoBehaviour {
 			
 			GokuBlueAttack2_anim = (Animator)GokuBlueAttack2.GetComponent(typeof(Animator));
 		}
-		if(isSSJTrunks == True)
+		if(isSSJTrunks == true)
 		{		
 			
 			OverlimitBlast_anim = (Animator)OverlimitBlast.GetComponent(typeof(Animator));
@@ -512,9 +511,9 @@ public class Player : MonoBehaviour {
 			turn = (RoundSystem)Round.GetComponent(typeof(RoundSystem));
 		}
 		
-		if(isRageTrunks == True)
+		if(isRageTrunks == true)
 		{			
-			if(Has2TeamMate == True)
+			if(Has2TeamMate == true)
 				OverlimitBlast_sr = (SpriteRenderer)OverlimitBlast.GetComponent(typeof(SpriteRenderer));
 			
 			Beam_anim = (Animator)Beam.GetComponent(typeof(Animator));
@@ -551,7 +550,7 @@ public class Player : MonoBehaviour {
 			
 			HPValue_Text = (Text)HPValue_OBJ.GetComponent(typeof(Text));
 
-			if(is2Enemys == True)
+			if(is2Enemys == true)
 				Enemy = GameObject.Find(EnemyManagerScript.inField);
 			EnemyAI_ = (EnemyAI)Enemy.GetComponent(typeof(EnemyAI));
 			
@@ -561,7 +560,7 @@ public class Player : MonoBehaviour {
 			Beam_sr = (SpriteRenderer)Beam.GetComponent(typeof(SpriteRenderer));
 		}
 		
-		if(isVegito == True)
+		if(isVegito == true)
 		{			
 
 			Attack1_sr = (SpriteRenderer)Attack1.GetComponent(typeof(SpriteRenderer));
@@ -626,10 +625,9 @@ public class Player : MonoBehaviour {
 	//	Update
 	public virtual void Update () 
 	{
-		bool True = true;
 	
 	    OverlimitMax();
-		if(isRageTrunks == True)
+		if(isRageTrunks == true)
 		{
 			OverlimitValue_Text.text = OverlimitSlider.value.ToString();
 			AuraValueText.text = AuraSlider.value.ToString();
@@ -642,14 +640,14 @@ public class Player : MonoBehaviour {
 				if(!(hpSlider.value > 0))
 					StartCoroutine(Dead());
 			}
-			else if(Has2TeamMate == True)
+			else if(Has2TeamMate == true)
 			{
 				if(!(hpSlider.value > 0) && !(TeamMateScript.hpSlider.value > 0) && !(TeamMate2Script.hpSlider.value > 0))
 					StartCoroutine(Dead());
 			}
 			if(!(hpSlider.value > 0))StartCoroutine(Dead());
 				
-			if(isHit == True && doHitAnim == True)
+			if(isHit == true && doHitAnim == true)
 			{
 				PlayerAnim.Play(HittetAnim);
 				doHitAnim = false;
@@ -663,7 +661,7 @@ public class Player : MonoBehaviour {
 				OverlimitSlider.value += RandomLimit;
 			}
 			
-			if(allowATK1 == True)
+			if(allowATK1 == true)
 			{
 				AOA = false;
 				Instantiate(TPSound, transform.position, transform.rotation);
@@ -673,7 +671,7 @@ public class Player : MonoBehaviour {
 			}
 			
 			
-			if(OverLimitAttack2 == True)
+			if(OverLimitAttack2 == true)
 			{
 				AOA = false;
 				OverLimitAttack2 = false;
@@ -683,7 +681,7 @@ public class Player : MonoBehaviour {
 				RTOverLimitAttack2();
 			}
 			
-			if(Spec1 == True)
+			if(Spec1 == true)
 			{
 				AOA = false;
 				TrunksRageSpecial1();
@@ -691,14 +689,14 @@ public class Player : MonoBehaviour {
 				Spec1 = false;
 			}
 			
-			if(Spec2 == True)
+			if(Spec2 == true)
 			{
 				AOA = false;
 				TrunksRageSpecial2();
 				Spec2 = false;
 			}
 			
-			if(allowSKL1 == True)
+			if(allowSKL1 == true)
 			{
 				AOA = false;
 				allowSKL1 = false;
@@ -710,7 +708,7 @@ public class Player : MonoBehaviour {
 				Debug.Log("SKL1 Worked");
 			}
 			
-			if(allowSKL2 == True)
+			if(allowSKL2 == true)
 			{
 				AOA = false;
 				allowSKL2 = false;
@@ -721,7 +719,7 @@ public class Player : MonoBehaviour {
 				SFX();
 				Invoke("TrunksRageSKL2", 0.5f);
 			}
-			if(OverLimitAttack == True)
+			if(OverLimitAttack == true)
 			{
 				AOA = false;
 				OverlimitSlider.value = OverlimitSlider.value - 100;
@@ -738,13 +736,13 @@ public class Player : MonoBehaviour {
 			}
 		}
 		
-		if(is2Enemys == True)
+		if(is2Enemys == true)
 		{
 			Enemy = GameObject.Find(EnemyManagerScript.inField);
 			EnemyAI_ = (EnemyAI)Enemy.GetComponent(typeof(EnemyAI));
 		}
 		
-		if(isSSJTrunks == True)
+		if(isSSJTrunks == true)
 		{
 			HPValue_Text.text = hpSlider.value.ToString();
 			AuraValueText.text = AuraSlider.value.ToString();
@@ -755,7 +753,7 @@ public class Player : MonoBehaviour {
 			if(!(hpSlider.value > 0) && !(TeamMateScript.hpSlider.value > 0)) StartCoroutine(Dead());
 			if(!(hpSlider.value > 0)) StartCoroutine(Dead());
 				
-			if(isHit == True && doHitAnim == True)
+			if(isHit == true && doHitAnim == true)
 			{
 				PlayerAnim.Play(HittetAnim);
 				doHitAnim = false;
@@ -769,7 +767,7 @@ public class Player : MonoBehaviour {
 				OverlimitSlider.value += RandomLimit;
 			}
 			
-			if(allowATK1 == True)
+			if(allowATK1 == true)
 			{
 				AOA = false;
 				Instantiate(TPSound, transform.position, transform.rotation);
@@ -778,7 +776,7 @@ public class Player : MonoBehaviour {
 				allowATK1 = false;
 			}
 			
-			if(allowSKL1 == True)
+			if(allowSKL1 == true)
 			{
 				AOA = false;
 				allowSKL1 = false;
@@ -787,7 +785,7 @@ public class Player : MonoBehaviour {
 				Invoke("SSJTrunksSKL1", 0.1f);
 			}
 			
-			if(allowSKL2 == True)
+			if(allowSKL2 == true)
 			{
 				AOA = false;
 				allowSKL2 = false;
@@ -810,7 +808,7 @@ public class Player : MonoBehaviour {
 				Spec2 = false;
 			}
 
-			if(OverLimitAttack == True)
+			if(OverLimitAttack == true)
 			{
 				AOA = false;
 				OverlimitSlider.value = OverlimitSlider.value - 100;
@@ -825,7 +823,7 @@ public class Player : MonoBehaviour {
 		}
 		
 		
-		if(isGokuBlue == True)
+		if(isGokuBlue == true)
 		{
 			HPValue_Text.text = hpSlider.value.ToString();
 			AuraValueText.text = AuraSlider.value.ToString();
@@ -837,13 +835,13 @@ public class Player : MonoBehaviour {
 		{
 			if(!(hpSlider.value > 0) && !(TeamMateScript.hpSlider.value > 0)) StartCoroutine(Dead());
 		}
-		else if(Has2TeamMate == True)
+		else if(Has2TeamMate == true)
 		{
 			if(!(hpSlider.value > 0) && !(TeamMateScript.hpSlider.value > 0) && !(TeamMate2Script.hpSlider.value > 0)) StartCoroutine(Dead());
 		}
 				
 			if(!(hpSlider.value > 0)) StartCoroutine(Dead());
-			if(isHit == True && doHitAnim == True)
+			if(isHit == true && doHitAnim == true)
 			{
 				PlayerAnim.Play(HittetAnim);
 				doHitAnim = false;
@@ -857,7 +855,7 @@ public class Player : MonoBehaviour {
 				OverlimitSlider.value += RandomLimit;
 			}
 			
-			if(allowATK1 == True)
+			if(allowATK1 == true)
 			{
 				AOA = false;
 				Instantiate(TPSound, transform.position, transform.rotation);
@@ -880,7 +878,7 @@ public class Player : MonoBehaviour {
 				Spec2 = false;
 			}
 			
-			if(allowSKL1 == True)
+			if(allowSKL1 == true)
 			{
 				AOA = false;
 				allowSKL1 = false;
@@ -888,7 +886,7 @@ public class Player : MonoBehaviour {
 				GokuBlueSKL1();
 			}
 			
-			if(allowSKL2 == True)
+			if(allowSKL2 == true)
 			{
 				AOA = false;
 				allowSKL2 = false;
@@ -896,7 +894,7 @@ public class Player : MonoBehaviour {
 				AuraSlider.value = AuraSlider.value - Skill2_AuraInvest;
 				GokuBlueSKL2();
 			}
-			if(OverLimitAttack == True)
+			if(OverLimitAttack == true)
 			{
 				AOA = false;
 				OverlimitSlider.value = OverlimitSlider.value - 100;
@@ -911,7 +909,7 @@ public class Player : MonoBehaviour {
 		}
 		
 		
-		if(isTrunks == True)
+		if(isTrunks == true)
 		{
 			OverlimitValue_Text.text = OverlimitSlider.value.ToString();
 			AuraValueText.text = AuraSlider.value.ToString();
@@ -921,7 +919,7 @@ public class Player : MonoBehaviour {
 			
 				if(!(hpSlider.value > 0)) StartCoroutine(Dead());
 				
-			if(isHit == True && doHitAnim == True)
+			if(isHit == true && doHitAnim == true)
 			{
 				PlayerAnim.Play(HittetAnim);
 				doHitAnim = false;
@@ -951,7 +949,7 @@ public class Player : MonoBehaviour {
 				Spec1 = false;
 			}
 			
-			if(allowATK1 == True)
+			if(allowATK1 == true)
 			{
 				AOA = false;
 				Instantiate(TPSound, transform.position, transform.rotation);
@@ -960,7 +958,7 @@ public class Player : MonoBehaviour {
 				allowATK1 = false;
 			}
 			
-			if(allowSKL1 == True)
+			if(allowSKL1 == true)
 			{
 				AOA = false;
 				allowSKL1 = false;
@@ -973,7 +971,7 @@ public class Player : MonoBehaviour {
 				Invoke("SKL1", 0.25f);
 			}
 			
-			if(allowSKL2 == True)
+			if(allowSKL2 == true)
 			{
 				AOA = false;
 				allowSKL2 = false;
@@ -984,7 +982,7 @@ public class Player : MonoBehaviour {
 				
 				Invoke("SKL2_1", 0.5f);
 			}
-			if(OverLimitAttack == True)
+			if(OverLimitAttack == true)
 			{
 				AOA = false;
 				OverlimitSlider.value = OverlimitSlider.value - 100;
@@ -999,7 +997,7 @@ public class Player : MonoBehaviour {
 			}
 		}
 		
-		if(isVegetaBlue == True)
+		if(isVegetaBlue == true)
 		{
 			AuraValueText.text = AuraSlider.value.ToString();
 			OverlimitValue_Text.text = OverlimitSlider.value.ToString();
@@ -1011,14 +1009,14 @@ public class Player : MonoBehaviour {
 				if(!(hpSlider.value > 0))
 					StartCoroutine(Dead());
 			}
-			else if(Has2TeamMate == True)
+			else if(Has2TeamMate == true)
 			{
 				if(!(hpSlider.value > 0) && !(TeamMateScript.hpSlider.value > 0) && !(TeamMate2Script.hpSlider.value > 0))
 					StartCoroutine(Dead());
 			}
 				
 			if(!(hpSlider.value > 0)) StartCoroutine(Dead());
-			if(isHit == True && doHitAnim == True)
+			if(isHit == true && doHitAnim == true)
 			{
 				PlayerAnim.Play(HittetAnim);
 				doHitAnim = false;
@@ -1094,7 +1092,7 @@ public class Player : MonoBehaviour {
 				Special1_remains -= 1;
 			}
 			
-			if(OverLimitAttack == True)
+			if(OverLimitAttack == true)
 			{
 				AOA = false;
 				OverlimitSlider.value = OverlimitSlider.value - 100;
@@ -1117,7 +1115,7 @@ public class Player : MonoBehaviour {
 			RandomLimit = UnityEngine.Random.Range(5, 12);
 			if(!(hpSlider.value > 0)) StartCoroutine(Dead());
 				
-			if(isHit == True && doHitAnim == True)
+			if(isHit == true && doHitAnim == true)
 			{
 				PlayerAnim.Play(HittetAnim);
 				doHitAnim = false;
@@ -1146,7 +1144,7 @@ public class Player : MonoBehaviour {
 				Spec1 = false;
 			}
 			
-			if(allowATK1 == True)
+			if(allowATK1 == true)
 			{
 				AOA = false;
 				Instantiate(TPSound, transform.position, transform.rotation);
@@ -1155,7 +1153,7 @@ public class Player : MonoBehaviour {
 				allowATK1 = false;
 			}
 			
-			if(allowSKL1 == True)
+			if(allowSKL1 == true)
 			{
 				AOA = false;
 				allowSKL1 = false;
@@ -1163,7 +1161,7 @@ public class Player : MonoBehaviour {
 				VegitoSkl1();
 			}
 			
-			if(allowSKL2 == True)
+			if(allowSKL2 == true)
 			{
 				AOA = false;
 				allowSKL2 = false;
@@ -1171,7 +1169,7 @@ public class Player : MonoBehaviour {
 				AuraSlider.value = AuraSlider.value - Skill2_AuraInvest;
 				VegitoSkl2();
 			}
-			if(OverLimitAttack == True)
+			if(OverLimitAttack == true)
 			{
 				AOA = false;
 				OverlimitSlider.value = OverlimitSlider.value - 100;
@@ -1187,7 +1185,6 @@ public class Player : MonoBehaviour {
 	
 	public virtual void OverlimitMax()
 	{
-		bool True = true;
 		GameObject OverAuraTR_GO;
 		SpriteRenderer OverAuraTR_SR = null;
 		if(PlayerName == "TrunksRage")
@@ -1200,7 +1197,7 @@ public class Player : MonoBehaviour {
 		AudioSource OverLightening_Audio;
 		GameObject OverAura_GO;
 		SpriteRenderer OverAura_SR;
-		if(GetP2Effect == True)
+		if(GetP2Effect == true)
 		{
 			OverLightening_GO = GameObject.Find("OverLighteningP2");
 			OverLightening_SR = (SpriteRenderer)OverLightening_GO.GetComponent(typeof(SpriteRenderer));
@@ -1218,7 +1215,7 @@ public class Player : MonoBehaviour {
 			OverAura_GO = GameObject.Find("OverAura");
 			OverAura_SR = (SpriteRenderer)OverAura_GO.GetComponent(typeof(SpriteRenderer));
 		}
-		if(GetP3Effect == True)
+		if(GetP3Effect == true)
 		{
 			OverLightening_GO = GameObject.Find("OverLighteningP3");
 			OverLightening_SR = (SpriteRenderer)OverLightening_GO.GetComponent(typeof(SpriteRenderer));
@@ -1256,8 +1253,7 @@ public class Player : MonoBehaviour {
 	
 	public virtual IEnumerator Dead()
 	{
-		bool True = true;
-		if(isTrunks == True && !allowReload)
+		if(isTrunks == true && !allowReload)
 		{
 			PlayerAnim.Play(DeadAnim);
 			yield return new WaitForSeconds(2);
@@ -1266,7 +1262,7 @@ public class Player : MonoBehaviour {
 			allowReload = true;
 		}
 		
-		if(isVegito == True && !allowReload)
+		if(isVegito == true && !allowReload)
 		{
 			PlayerAnim.Play(DeadAnim);
 			yield return new WaitForSeconds(2);
@@ -1275,7 +1271,7 @@ public class Player : MonoBehaviour {
 			allowReload = true;
 		}
 		
-		if(isGokuBlue == True && !allowReload)
+		if(isGokuBlue == true && !allowReload)
 		{
 			
 			PlayerAnim.Play("GokuBlueDead");
@@ -1287,7 +1283,7 @@ public class Player : MonoBehaviour {
 			allowReload = true;
 		}
 		
-		if(isSSJTrunks == True && !allowReload)
+		if(isSSJTrunks == true && !allowReload)
 		{
 			
 			PlayerAnim.Play("SSj2TrunksDead");
@@ -1299,9 +1295,9 @@ public class Player : MonoBehaviour {
 			allowReload = true;
 		}
 		
-		if(isVegetaBlue == True && !allowReload)
+		if(isVegetaBlue == true && !allowReload)
 		{
-			if(Has2TeamMate == True)
+			if(Has2TeamMate == true)
 			{
 				PlayerAnim.Play(DeadAnim);
 				yield return new WaitForSeconds(2);
@@ -1320,9 +1316,9 @@ public class Player : MonoBehaviour {
 			}
 		}
 		
-		if(isRageTrunks == True && !allowReload)
+		if(isRageTrunks == true && !allowReload)
 		{
-			if(Has2TeamMate == True)
+			if(Has2TeamMate == true)
 			{
 				PlayerAnim.Play(DeadAnim);
 				yield return new WaitForSeconds(2);
@@ -1339,8 +1335,8 @@ public class Player : MonoBehaviour {
 			}
 		}
 		
-		if(HasTeamMate == True)
-		if(isGokuBlue == True || isSSJTrunks == True)
+		if(HasTeamMate == true)
+		if(isGokuBlue == true || isSSJTrunks == true)
 		if(!(hpSlider.value > 0) && !(TeamMateScript.hpSlider.value > 0) && !allowDeathPlayer)
 		{
 			PlayerAnim.Play(DeadAnim);
@@ -1350,8 +1346,8 @@ public class Player : MonoBehaviour {
 			Application.LoadLevel(Reloade);
 		}
 		
-		if(Has2TeamMate == True)
-		if(isGokuBlue == True || isRageTrunks == True || isVegetaBlue == True)
+		if(Has2TeamMate == true)
+		if(isGokuBlue == true || isRageTrunks == true || isVegetaBlue == true)
 		if(!(hpSlider.value > 0) && !(TeamMateScript.hpSlider.value > 0) && !allowDeathPlayer && !(TeamMate2Script.hpSlider.value > 0))
 		{
 			PlayerAnim.Play(DeadAnim);
@@ -1377,7 +1373,6 @@ public class Player : MonoBehaviour {
 	
 	public virtual IEnumerator ShowDamage()
 	{
-		bool True = true;
 		GameObject DamageText_Enemy = GameObject.Find("dmgText_Enemy");
 		Text dmgText = (Text)DamageText_Enemy.GetComponent(typeof(Text));
 		Animator T_anim = (Animator)DamageText_Enemy.GetComponent(typeof(Animator));
@@ -1387,7 +1382,7 @@ public class Player : MonoBehaviour {
 		int MaxDMG = (int)(dmgNumber + percentageOfDamage);
 		int giveDMG = (int)UnityEngine.Random.Range(dmgNumber, MaxDMG);
 		
-		if(Upgrade5 == True && dmgNumber == Attack1_Damage)
+		if(Upgrade5 == true && dmgNumber == Attack1_Damage)
 		{
 			percentageOfDamage = (int)(dmgNumber / 100 * 16);
 			MaxDMG = (int)(dmgNumber + percentageOfDamage);
@@ -1413,7 +1408,6 @@ public class Player : MonoBehaviour {
 	
 	public virtual IEnumerator HealSkill()
 	{
-		bool True = true;
 		GameObject DamageText_Player = GameObject.Find("dmgText_Player");
 		Text dmgText = (Text)DamageText_Player.GetComponent(typeof(Text));
 		Animator T_anim = (Animator)DamageText_Player.GetComponent(typeof(Animator));
@@ -1424,7 +1418,7 @@ public class Player : MonoBehaviour {
 		int Healed;
 		Healed = default(int);
 		dmgText.color = Color.green;
-		if(Upgrade1 == True)
+		if(Upgrade1 == true)
 		{
 			hpSlider.value += maxHeal;
 			Healed = (int)maxHeal;
@@ -1449,7 +1443,6 @@ public class Player : MonoBehaviour {
 	
 	public virtual IEnumerator AuraSkill()
 	{
-		bool True = true;
 		GameObject DamageText_Player = GameObject.Find("dmgText_Player");
 		Text dmgText = (Text)DamageText_Player.GetComponent(typeof(Text));
 		Animator T_anim = (Animator)DamageText_Player.GetComponent(typeof(Animator));
@@ -1459,7 +1452,7 @@ public class Player : MonoBehaviour {
 		int restoredAura;
 		restoredAura = default(int);
 		dmgText.color = Color.cyan;
-		if(Upgrade2 == True)
+		if(Upgrade2 == true)
 		{
 			restoredAura = (int)maxRecover;
 			AuraSlider.value += maxRecover;
@@ -1716,12 +1709,11 @@ public class Player : MonoBehaviour {
 	
 	public virtual void VegetaBlueATK1_3()
 	{
-		bool True = true;
 		PlayerAnim.Play("Empty");
 		
 		dmgNumber = Attack1_Damage;
 		StartCoroutine(ShowDamage());
-		if(Upgrade4 == True)
+		if(Upgrade4 == true)
 			StartCoroutine(AuraAttack());
 		
 		EnemyAI_.isHit = false;
@@ -1951,11 +1943,10 @@ public class Player : MonoBehaviour {
 	
 	public virtual void resetATK1()
 	{
-		bool True = true;
 		EnemyAI_.isHit = false;
 		dmgNumber = Attack1_Damage;
 		StartCoroutine(ShowDamage());
-		if(Upgrade4 == True)
+		if(Upgrade4 == true)
 			StartCoroutine(AuraAttack());
 		PlayerAnim.Play("TrunksVanish");
 		Instantiate(TPSound, transform.position, transform.rotation);
@@ -1999,10 +1990,9 @@ public class Player : MonoBehaviour {
 	
 	public virtual void GokuBlueATK1_3()
 	{
-		bool True = true;
 		PlayerAnim.Play("GokuBlueIdle");
 		dmgNumber = Attack1_Damage;
-		if(Upgrade4 == True)
+		if(Upgrade4 == true)
 			StartCoroutine(AuraAttack());
 		StartCoroutine(ShowDamage());
 		AOA = true;
@@ -2254,13 +2244,12 @@ public class Player : MonoBehaviour {
 	
 	public virtual void SSJTrunksATK1_3()
 	{
-		bool True = true;
 		PlayerAnim.Play("Empty");
 		dmgNumber = Attack1_Damage;
 		
 		EnemyAI_.isHit = false;
 		StartCoroutine(ShowDamage());
-		if(Upgrade4 == True)
+		if(Upgrade4 == true)
 			StartCoroutine(AuraAttack());
 		AOA = true;
 		turn.isRound1 = false;
@@ -2427,12 +2416,11 @@ public class Player : MonoBehaviour {
 	
 	public virtual void TrunksRageATK1_3()
 	{
-		bool True = true;
 		PlayerAnim.Play("Empty");
 		Attack1_anim.Play("Empty");
 		dmgNumber = Attack1_Damage;
 		StartCoroutine(ShowDamage());
-		if(Upgrade4 == True)
+		if(Upgrade4 == true)
 			StartCoroutine(AuraAttack());
 		AOA = true;
 		turn.isRound1 = false;
@@ -2701,13 +2689,12 @@ public class Player : MonoBehaviour {
 	
 	public virtual void VegitoAttack1_3()
 	{
-		bool True = true;
 		PlayerAnim.Play("Empty");
 		EnemyAI_.isHit = false;
 		turn.isRound1 = false;
 		
 		dmgNumber = Attack1_Damage;
-		if(Upgrade4 == True)
+		if(Upgrade4 == true)
 			StartCoroutine(AuraAttack());
 		StartCoroutine(ShowDamage());
 		AOA = true;

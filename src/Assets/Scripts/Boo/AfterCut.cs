@@ -23,7 +23,6 @@ public class AfterCut : UnityEngine.MonoBehaviour {
         NextLevel = "Loading_0";
     }
     public virtual global::System.Collections.IEnumerator ready() {
-        bool i = true;
         NextLevel = "Loading_0";
         yield return new UnityEngine.WaitForSeconds(0.200000003f);
         UnityEngine.Handheld.PlayFullScreenMovie(MovieName, UnityEngine.Color.black, UnityEngine.FullScreenMovieControlMode.Hidden);
@@ -33,25 +32,25 @@ public class AfterCut : UnityEngine.MonoBehaviour {
         C4 = global::System.Convert.ToBoolean(UnityEngine.PlayerPrefs.GetInt("C4") == 1);
         C5 = global::System.Convert.ToBoolean(UnityEngine.PlayerPrefs.GetInt("C5") == 1);
         C6 = global::System.Convert.ToBoolean(UnityEngine.PlayerPrefs.GetInt("C6") == 1);
-        if (C1 == i && SceneName == "DemoScene") {
+        if (C1 == true && SceneName == "DemoScene") {
             NextLevel = "Loading_M";
         }
-        if (global::MenuButtons.open1 == i && SceneName == "DemoScene" && !C1) {
+        if (global::MenuButtons.open1 == true && SceneName == "DemoScene" && !C1) {
             C1 = true;
         }
-        if (global::MenuButtons.open2 == i && SceneName == "DemoScene") {
+        if (global::MenuButtons.open2 == true && SceneName == "DemoScene") {
             NextLevel = "Loading_M";
         }
-        if (global::MenuButtons.open3 == i && SceneName == "Level_2") {
+        if (global::MenuButtons.open3 == true && SceneName == "Level_2") {
             NextLevel = "Loading_M";
         }
-        if (global::MenuButtons.open4 == i && SceneName == "Level_3") {
+        if (global::MenuButtons.open4 == true && SceneName == "Level_3") {
             NextLevel = "Loading_M";
         }
-        if (global::MenuButtons.open5 == i && SceneName == "Level_4") {
+        if (global::MenuButtons.open5 == true && SceneName == "Level_4") {
             NextLevel = "Loading_M";
         }
-        if (global::MenuButtons.open6 == i && SceneName == "Level_5") {
+        if (global::MenuButtons.open6 == true && SceneName == "Level_5") {
             NextLevel = "Loading_M";
         }
         if (SceneName == "Level_7") {
@@ -59,7 +58,7 @@ public class AfterCut : UnityEngine.MonoBehaviour {
         }
         yield return new UnityEngine.WaitForSeconds(0.00999999978f);
         global::UnityEngine.Debug.Log("C1 = " + C1);
-        if (TextScene == i) {
+        if (TextScene == true) {
             UnityEngine.SceneManagement.SceneManager.LoadScene("CutScene8_1", UnityEngine.SceneManagement.LoadSceneMode.Single);
         } else {
             UnityEngine.SceneManagement.SceneManager.LoadScene(NextLevel, global::UnityEngine.SceneManagement.LoadSceneMode.Single);

@@ -17,19 +17,18 @@ public class PressME : UnityEngine.MonoBehaviour {
         UnityEngine.Object.Instantiate(sound, transform.position, transform.rotation);
     }
     public virtual void p() {
-        bool c = true;
         sfx();
         global::UnityEngine.Debug.Log("asd");
         j += 1;
-        if (d == c) {
+        if (d == true) {
             ((global::UnityEngine.SpriteRenderer)h.GetComponent(typeof(global::UnityEngine.SpriteRenderer))).sprite = pic2;
             d = false;
         }
-        if (a == c) {
+        if (a == true) {
             ((global::UnityEngine.SpriteRenderer)h.GetComponent(typeof(global::UnityEngine.SpriteRenderer))).sprite = pic3;
             a = false;
         }
-        if (b == c) {
+        if (b == true) {
             global::MenuButtons.fade = true;
         }
         if (j == 1) {

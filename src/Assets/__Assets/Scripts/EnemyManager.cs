@@ -70,8 +70,7 @@ public class EnemyManager : MonoBehaviour
     public virtual void Update()
     {
         //CHAR SWITCH
-        bool a = true;
-        if (!p1Dead && switchedEnemy == a && inField == Enemy1Name)
+        if (!p1Dead && switchedEnemy == true && inField == Enemy1Name)
         {
             print("before " + inField);
             inField = Enemy2Name;
@@ -81,7 +80,7 @@ public class EnemyManager : MonoBehaviour
             Invoke("Change", 0.25f);
             switchedEnemy = false;
         }
-        if (!p2Dead && switchedEnemy == a && inField == Enemy2Name)
+        if (!p2Dead && switchedEnemy == true && inField == Enemy2Name)
         {
             print("before " + inField);
             inField = Enemy1Name;
@@ -92,7 +91,7 @@ public class EnemyManager : MonoBehaviour
             switchedEnemy = false;
         }
 
-        if (p1Dead == a && SaveDead1 == a)
+        if (p1Dead == true && SaveDead1 == true)
         {
             inField = Enemy2Name;
             enemy1_sr.enabled = false;
@@ -106,7 +105,7 @@ public class EnemyManager : MonoBehaviour
             round.isRound2 = false;
             SaveDead1 = false;
         }
-        if (p2Dead == a && SaveDead2 == a)
+        if (p2Dead == true && SaveDead2 == true)
         {
             inField = Enemy1Name;
             enemy2_sr.enabled = false;
@@ -121,12 +120,12 @@ public class EnemyManager : MonoBehaviour
             SaveDead2 = false;
         }
 
-        if (p2Dead == a)
+        if (p2Dead == true)
             enemy2_sr.enabled = false;
-        if (p1Dead == a)
+        if (p1Dead == true)
             enemy1_sr.enabled = false;
 
-        if (p1Dead == a && p2Dead == a)
+        if (p1Dead == true && p2Dead == true)
             StartCoroutine(Dead());
     }
 
