@@ -22,55 +22,55 @@ public class AfterCut : UnityEngine.MonoBehaviour {
         MovieName = ".mp4";
         NextLevel = "Loading_0";
     }
-    public virtual global::System.Collections.IEnumerator ready() {
+    public virtual System.Collections.IEnumerator ready() {
         NextLevel = "Loading_0";
-        yield return new UnityEngine.WaitForSeconds(0.200000003f);
+        yield return new UnityEngine.WaitForSeconds(0.2f);
         UnityEngine.Handheld.PlayFullScreenMovie(MovieName, UnityEngine.Color.black, UnityEngine.FullScreenMovieControlMode.Hidden);
-        C1 = global::System.Convert.ToBoolean(UnityEngine.PlayerPrefs.GetInt("C1") == 1);
-        C2 = global::System.Convert.ToBoolean(UnityEngine.PlayerPrefs.GetInt("C2") == 1);
-        C3 = global::System.Convert.ToBoolean(UnityEngine.PlayerPrefs.GetInt("C3") == 1);
-        C4 = global::System.Convert.ToBoolean(UnityEngine.PlayerPrefs.GetInt("C4") == 1);
-        C5 = global::System.Convert.ToBoolean(UnityEngine.PlayerPrefs.GetInt("C5") == 1);
-        C6 = global::System.Convert.ToBoolean(UnityEngine.PlayerPrefs.GetInt("C6") == 1);
+        C1 = UnityEngine.PlayerPrefs.GetInt("C1") == 1;
+        C2 = UnityEngine.PlayerPrefs.GetInt("C2") == 1;
+        C3 = UnityEngine.PlayerPrefs.GetInt("C3") == 1;
+        C4 = UnityEngine.PlayerPrefs.GetInt("C4") == 1;
+        C5 = UnityEngine.PlayerPrefs.GetInt("C5") == 1;
+        C6 = UnityEngine.PlayerPrefs.GetInt("C6") == 1;
         if (C1 == true && SceneName == "DemoScene") {
             NextLevel = "Loading_M";
         }
-        if (global::MenuButtons.open1 == true && SceneName == "DemoScene" && !C1) {
+        if (MenuButtons.open1 == true && SceneName == "DemoScene" && !C1) {
             C1 = true;
         }
-        if (global::MenuButtons.open2 == true && SceneName == "DemoScene") {
+        if (MenuButtons.open2 == true && SceneName == "DemoScene") {
             NextLevel = "Loading_M";
         }
-        if (global::MenuButtons.open3 == true && SceneName == "Level_2") {
+        if (MenuButtons.open3 == true && SceneName == "Level_2") {
             NextLevel = "Loading_M";
         }
-        if (global::MenuButtons.open4 == true && SceneName == "Level_3") {
+        if (MenuButtons.open4 == true && SceneName == "Level_3") {
             NextLevel = "Loading_M";
         }
-        if (global::MenuButtons.open5 == true && SceneName == "Level_4") {
+        if (MenuButtons.open5 == true && SceneName == "Level_4") {
             NextLevel = "Loading_M";
         }
-        if (global::MenuButtons.open6 == true && SceneName == "Level_5") {
+        if (MenuButtons.open6 == true && SceneName == "Level_5") {
             NextLevel = "Loading_M";
         }
         if (SceneName == "Level_7") {
             NextLevel = "Loading_M";
         }
-        yield return new UnityEngine.WaitForSeconds(0.00999999978f);
-        global::UnityEngine.Debug.Log("C1 = " + C1);
+        yield return new UnityEngine.WaitForSeconds(0.01f);
+        UnityEngine.Debug.Log("C1 = " + C1);
         if (TextScene == true) {
             UnityEngine.SceneManagement.SceneManager.LoadScene("CutScene8_1", UnityEngine.SceneManagement.LoadSceneMode.Single);
         } else {
-            UnityEngine.SceneManagement.SceneManager.LoadScene(NextLevel, global::UnityEngine.SceneManagement.LoadSceneMode.Single);
+            UnityEngine.SceneManagement.SceneManager.LoadScene(NextLevel, UnityEngine.SceneManagement.LoadSceneMode.Single);
         }
     }
     public virtual void Update() {
-        UnityEngine.PlayerPrefs.SetInt("C1", global::System.Convert.ToInt32(C1));
-        UnityEngine.PlayerPrefs.SetInt("C2", global::System.Convert.ToInt32(C2));
-        UnityEngine.PlayerPrefs.SetInt("C3", global::System.Convert.ToInt32(C3));
-        UnityEngine.PlayerPrefs.SetInt("C4", global::System.Convert.ToInt32(C4));
-        UnityEngine.PlayerPrefs.SetInt("C5", global::System.Convert.ToInt32(C5));
-        UnityEngine.PlayerPrefs.SetInt("C6", global::System.Convert.ToInt32(C6));
+        UnityEngine.PlayerPrefs.SetInt("C1", System.Convert.ToInt32(C1));
+        UnityEngine.PlayerPrefs.SetInt("C2", System.Convert.ToInt32(C2));
+        UnityEngine.PlayerPrefs.SetInt("C3", System.Convert.ToInt32(C3));
+        UnityEngine.PlayerPrefs.SetInt("C4", System.Convert.ToInt32(C4));
+        UnityEngine.PlayerPrefs.SetInt("C5", System.Convert.ToInt32(C5));
+        UnityEngine.PlayerPrefs.SetInt("C6", System.Convert.ToInt32(C6));
     }
     public virtual void Main() {
     }

@@ -27,7 +27,7 @@ public class Disclaimer : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Instantiate(btnSound, transform.position, transform.rotation);
         } else if (skipper == 2) {
             UnityEngine.Object.Instantiate(btnSound, transform.position, transform.rotation);
-            global::UnityEngine.SceneManagement.SceneManager.LoadScene("EltatoLogo");
+            UnityEngine.SceneManagement.SceneManager.LoadScene("EltatoLogo");
         }
     }
     public virtual void Update() {

@@ -18,18 +18,18 @@ public class PressME : UnityEngine.MonoBehaviour {
     }
     public virtual void p() {
         sfx();
-        global::UnityEngine.Debug.Log("asd");
+        UnityEngine.Debug.Log("asd");
         j += 1;
         if (d == true) {
-            ((global::UnityEngine.SpriteRenderer)h.GetComponent(typeof(global::UnityEngine.SpriteRenderer))).sprite = pic2;
+            ((UnityEngine.SpriteRenderer)h.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = pic2;
             d = false;
         }
         if (a == true) {
-            ((global::UnityEngine.SpriteRenderer)h.GetComponent(typeof(global::UnityEngine.SpriteRenderer))).sprite = pic3;
+            ((UnityEngine.SpriteRenderer)h.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = pic3;
             a = false;
         }
         if (b == true) {
-            global::MenuButtons.fade = true;
+            MenuButtons.fade = true;
         }
         if (j == 1) {
             a = true;
