@@ -614,16 +614,16 @@ public class EnemyAI : MonoBehaviour
 
 	public virtual void SFX()
 	{
-		float num = UnityEngine.Random.Range(1, 4);
-		if (num == 1f)
+		float rand = UnityEngine.Random.Range(1, 4);
+		if (rand == 1f)
 		{
 			Instantiate(sfx1, transform.position, transform.rotation);
 		}
-		if (num == 2f)
+		if (rand == 2f)
 		{
 			Instantiate(sfx2, transform.position, transform.rotation);
 		}
-		if (num == 3f)
+		if (rand == 3f)
 		{
 			Instantiate(sfx3, transform.position, transform.rotation);
 		}
@@ -631,11 +631,11 @@ public class EnemyAI : MonoBehaviour
 
 	public virtual IEnumerator ShowDamage()
 	{
-		GameObject DamageText_Enemy = GameObject.Find("dmgText_Player");
-		Text dmgText = (Text)DamageText_Enemy.GetComponent(typeof(Text));
-		Animator T_anim = (Animator)DamageText_Enemy.GetComponent(typeof(Animator));
+		GameObject DamageText_Player = GameObject.Find("dmgText_Player");
+		Text dmgText = (Text)DamageText_Player.GetComponent(typeof(Text));
+		Animator T_anim = (Animator)DamageText_Player.GetComponent(typeof(Animator));
 		int percentageOfDamage = (int)(dmgNumber / 100f * 5f);
-		int MaxDMG = (int)(dmgNumber + (float)percentageOfDamage + 5f);
+		int MaxDMG = (int)(dmgNumber + percentageOfDamage + 5f);
 		int giveDMG = (int)UnityEngine.Random.Range(dmgNumber, MaxDMG);
 		PlayerScript.hpSlider.value -= giveDMG;
 		dmgText.enabled = true;
@@ -645,7 +645,7 @@ public class EnemyAI : MonoBehaviour
 		dmgText.enabled = false;
 		T_anim.Play("Empty");
 		allowAttack = true;
-		Debug.Log("precentDamage " + percentageOfDamage + " MaxDMG " + MaxDMG + " giveDMG " + giveDMG + string.Empty);
+		Debug.Log("precentDamage " + percentageOfDamage + " MaxDMG " + MaxDMG + " giveDMG " + giveDMG);
 	}
 
 	public virtual IEnumerator Dead()
@@ -879,7 +879,7 @@ public class EnemyAI : MonoBehaviour
 			}
 			if (switchNow == 10f)
 			{
-				Debug.Log("SwitchNumber = " + switchNow + string.Empty);
+				Debug.Log("SwitchNumber = " + switchNow);
 				Switch();
 			}
 		}
@@ -923,7 +923,7 @@ public class EnemyAI : MonoBehaviour
 			}
 			if (switchNow == 10f && !(TeamMateScript.HP.value <= 1f))
 			{
-				Debug.Log("SwitchNumber = " + switchNow + string.Empty);
+				Debug.Log("SwitchNumber = " + switchNow);
 				Switch();
 			}
 		}
@@ -931,7 +931,7 @@ public class EnemyAI : MonoBehaviour
 
 	public virtual void ZamasuDoAttack()
 	{
-		Debug.Log("SwitchNumber = " + switchNow + string.Empty);
+		Debug.Log("SwitchNumber = " + switchNow);
 		if (allowAttack == true)
 		{
 			AttackNumber = UnityEngine.Random.Range(1, 6);
@@ -954,7 +954,7 @@ public class EnemyAI : MonoBehaviour
 
 	public virtual void BlackDoAttack()
 	{
-		Debug.Log("SwitchNumber = " + switchNow + string.Empty);
+		Debug.Log("SwitchNumber = " + switchNow);
 		if (allowAttack == true)
 		{
 			AttackNumber = UnityEngine.Random.Range(1, 6);

@@ -1403,7 +1403,7 @@ public class Player : MonoBehaviour {
 		
 		dmgText.enabled = false;
 		T_anim.Play("Empty");
-		Debug.Log("precentDamage " + percentageOfDamage + " MaxDMG " + MaxDMG + " giveDMG " + giveDMG + string.Empty);
+		Debug.Log("precentDamage " + percentageOfDamage + " MaxDMG " + MaxDMG + " giveDMG " + giveDMG);
 	}
 	
 	public virtual IEnumerator HealSkill()
@@ -1415,13 +1415,12 @@ public class Player : MonoBehaviour {
 		
 		
 		int maxHeal = (int)UnityEngine.Random.Range(Heal, maxHP / 100 * 10 + Heal);
-		int Healed;
-		Healed = default(int);
+		int Healed = 0;
 		dmgText.color = Color.green;
 		if(Upgrade1 == true)
 		{
 			hpSlider.value += maxHeal;
-			Healed = (int)maxHeal;
+			Healed = maxHeal;
 		}
 		else if(!Upgrade1)
 		{
@@ -1449,12 +1448,11 @@ public class Player : MonoBehaviour {
 		
 		
 		int maxRecover = (int)UnityEngine.Random.Range(AuraRecover, MaxAura / 100 * 20 + AuraRecover + 1);
-		int restoredAura;
-		restoredAura = default(int);
+		int restoredAura = 0;
 		dmgText.color = Color.cyan;
 		if(Upgrade2 == true)
 		{
-			restoredAura = (int)maxRecover;
+			restoredAura = maxRecover;
 			AuraSlider.value += maxRecover;
 		}
 		else if(!Upgrade2)
@@ -1475,7 +1473,7 @@ public class Player : MonoBehaviour {
 		yield return new WaitForSeconds(0.5f);
 		
 		dmgText.enabled = true;
-		dmgText.text = "- " + OverInvest.ToString() + string.Empty;
+		dmgText.text = "- " + OverInvest;
 		T_anim.Play("DamagedTextPlayerAnim");
 		
 		yield return new WaitForSeconds(1.5f);
@@ -1497,7 +1495,7 @@ public class Player : MonoBehaviour {
 		Animator T_anim = (Animator)DamageText_Player.GetComponent(typeof(Animator));
 		
 		int MaxDMG = (int)(MaxAura / 100 * 10);
-		int Recover = (int)UnityEngine.Random.Range(10, MaxDMG + 1);
+		int Recover = UnityEngine.Random.Range(10, MaxDMG + 1);
 		AuraSlider.value += Recover;
 		dmgText.color = Color.cyan;
 		dmgText.enabled = true;
