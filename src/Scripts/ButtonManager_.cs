@@ -1026,6 +1026,4 @@ public class ButtonManager_ : MonoBehaviour
 			closeMenu();
 		}
 	}
-
-	public ButtonManager_() {}
 }

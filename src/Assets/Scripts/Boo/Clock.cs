@@ -2,8 +2,6 @@
 public class Clock : UnityEngine.MonoBehaviour {
     public float sec;
     public int skip;
-    public Clock() {
-    }
     public virtual void Start() {
         skip = (int)((UnityEngine.UI.Slider)UnityEngine.GameObject.Find("Slider").GetComponent(typeof(UnityEngine.UI.Slider))).value;
         WinScene.time = 0;

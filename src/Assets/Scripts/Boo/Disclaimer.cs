@@ -5,8 +5,6 @@ public class Disclaimer : UnityEngine.MonoBehaviour {
     public UnityEngine.UI.Text Text3;
     public int skipper;
     public UnityEngine.GameObject btnSound;
-    public Disclaimer() {
-    }
     public virtual void Start() {
         Text1.enabled = true;
         Text2.enabled = false;

@@ -8,8 +8,6 @@ public class PressME : UnityEngine.MonoBehaviour {
     public bool b;
     public float j;
     public UnityEngine.GameObject sound;
-    public PressME() {
-    }
     public virtual void Start() {
         h = UnityEngine.GameObject.Find("1");
     }

@@ -24,7 +24,7 @@ public class EscapeScript : MonoBehaviour
     {
         if (Input.GetKey(KeyCode.Escape) && !open)
         {
-            UnityEngine.Object.Instantiate(sound, transform.position, transform.rotation);
+            Instantiate(sound, transform.position, transform.rotation);
             escMenu.transform.position = Canvas_pos;
             open = true;
         }
@@ -32,7 +32,7 @@ public class EscapeScript : MonoBehaviour
 
     public virtual void Resume()
     {
-        UnityEngine.Object.Instantiate(sound, transform.position, transform.rotation);
+        Instantiate(sound, transform.position, transform.rotation);
         escMenu.transform.position = new Vector3(-5000, -5000, 0);
         open = false;
     }
@@ -44,7 +44,7 @@ public class EscapeScript : MonoBehaviour
 
     public virtual void Menu()
     {
-        UnityEngine.Object.Instantiate(sound, transform.position, transform.rotation);
+        Instantiate(sound, transform.position, transform.rotation);
         Invoke("LoadeMenu", 0.5f);
     }
 

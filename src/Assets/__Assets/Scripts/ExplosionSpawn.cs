@@ -15,7 +15,7 @@ public class ExplosionSpawn : MonoBehaviour
     {
         if (spawn == true)
         {
-            UnityEngine.Object.Instantiate(e, transform.position, transform.rotation);
+            Instantiate(e, transform.position, transform.rotation);
             spawn = false;
         }
     }

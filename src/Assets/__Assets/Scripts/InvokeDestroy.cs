@@ -13,6 +13,6 @@ public class InvokeDestroy : MonoBehaviour
 
     public virtual void Death()
     {
-        UnityEngine.Object.Destroy(gameObject);
+        Destroy(gameObject);
     }
 }

@@ -14,6 +14,6 @@ public class KiBlast : MonoBehaviour
 
     public virtual void explode()
     {
-        UnityEngine.Object.Instantiate(Explosion, transform.position, transform.rotation);
+        Instantiate(Explosion, transform.position, transform.rotation);
     }
 }
