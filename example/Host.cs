@@ -36,7 +36,7 @@ public class Host
 			placed.TryAdd(go, go.transform.position);
 		// A few frames, for the scripts' first Updates to settle the opening screen.
 		for (int frame = 0; frame < 3 && Scene == scene && !Stopped; frame++)
-			Step(frame * Frame);
+			Step(Frame);
 		if (Scene == scene && !Stopped)
 			Print();
 	}

@@ -212,6 +212,9 @@ public class EnemyAI : MonoBehaviour
 
 	public bool b;
 
+	[HideInInspector]
+	public bool allowDead = true;
+
 	public GameObject RB;
 
 	public GameObject RB1;
@@ -650,6 +653,11 @@ public class EnemyAI : MonoBehaviour
 
 	public virtual IEnumerator Dead()
 	{
+		if (!allowDead)
+		{
+			yield break;
+		}
+		allowDead = false;
 		if (isMergedZamasu2 == true)
 		{
 			yield return new WaitForSeconds(2f);

@@ -10,6 +10,7 @@ public class BattleTests
 		Play.Start("DemoScene");
 		ButtonManager_ buttons = Play.Get<ButtonManager_>("ButtonManager_");
 		Assert.True(buttons.myround);
+		Assert.Contains("rCounterT: 1\n", Play.LastScreen());
 		Assert.True(Play.Shown("SkillMenu"));
 		Play.Run("click ButtonManager_.Atk");
 		Assert.True(Play.Shown("Attacks"));
@@ -51,7 +52,7 @@ public class BattleTests
 		Play.Run("click ButtonManager_.Skill1", "click ButtonManager_.Skill2", "click ButtonManager_.Special1", "click ButtonManager_.Special2", "click ButtonManager_.Overlimit1");
 		Assert.NotNull(GameObject.Find("ButtonSound(Clone)"));
 		Play.Run("wait 10");
-		Assert.Equal(2, Play.Round());
+		Assert.Equal(1, Play.Round());
 		Assert.True(buttons.myround);
 		Assert.False(buttons.roundEnd);
 		Assert.Equal(40, trunks.AuraSlider.value);

@@ -1,3 +1,5 @@
+using System.Text.RegularExpressions;
+using UnityEngine;
 using Xunit;
 
 public class FighterTests
@@ -55,6 +57,25 @@ public class FighterTests
 		Assert.InRange(before - Play.EnemyHealth(), 300, 315);
 		Assert.Equal(0, player.OverlimitSlider.value);
 		Play.EnemyTurn();
+		Play.NoFaults();
+	}
+
+	[Fact]
+	public void SecondSkillsFireEveryShotAndShowEveryHit()
+	{
+		// Rage Trunks' volley: a shot each 0.1 s (each lasts 1 s), and the enemy reels under it.
+		Play.Start("Level_3");
+		Play.Run("click ButtonManager_.Skill2");
+		Assert.Contains("TrunksRage plays TrunksRageAttack3", Play.LastScreen());
+		Play.Run("wait 1.6");
+		Assert.Equal(10, Regex.Matches(Play.LastScreen(), "EnergyBalls").Count);
+		Assert.False(Play.Get<SpriteRenderer>("Black").enabled);
+
+		// Vegito's combo: the hit in sight vanishes before the next one shows.
+		Play.Start("Level_7");
+		Play.Run("click ButtonManager_.Skill2");
+		Play.Until(() => Play.Get<Animator>("Vegito VegitoHit2").state == "VegitoVanish", 5);
+		Assert.True(Play.Get<SpriteRenderer>("Vegito VegitoHit2").enabled);
 		Play.NoFaults();
 	}
 }

@@ -16,7 +16,7 @@ public class HostTests
 		Assert.Contains("shown: SkillMenu", screen.Substring(first, screen.IndexOf("-- DemoScene", first + 1) - first));
 		Assert.Matches(@"EnemyHP: 14(4[89]|50)/1500", last);
 		Assert.Matches(@"Trunks HP: (9\d\d)/1000", last);
-		Assert.Contains("rCounterT: 4", last);
+		Assert.Contains("rCounterT: 3", last);
 	}
 
 	[Fact]

@@ -81,7 +81,7 @@ public class MenuTests
 		Play.Run("click ButtonManager_.Attack1");
 		Play.Until(() => Play.Host.Scene == "Win", 10);
 		float rounds = WinScene.rnds;
-		Assert.InRange(rounds, 2, 3);
+		Assert.InRange(rounds, 1, 2);
 		Text roundText = Play.Get<Text>("rounds");
 		Play.Run("wait 1.1");
 		Assert.Equal("0", roundText.text);

@@ -33,8 +33,7 @@ public class TeamTests
 	public void FightersOffTheFieldRegainHealthOrShowMaxHP()
 	{
 		Play.Start("Level_6");
-		Assert.Equal("Max HP", Play.Get<Text>("Potrait2_Text").text);
-		Assert.Equal("Max HP", Play.Get<Text>("Potrait3_Text").text);
+		Assert.False(Play.Get<Text>("Potrait2_Text").enabled || Play.Get<Text>("Potrait3_Text").enabled);
 		Play.Get<Player>("TrunksRage").hpSlider.value = 500;
 		Play.Move("click ButtonManager_.Attack1");
 		Play.EnemyTurn();
@@ -44,6 +43,8 @@ public class TeamTests
 		Assert.Equal("Max HP", Play.Get<Text>("Potrait3_Text").text);
 
 		Play.Move("click ButtonManager_.BecomeP3");
+		// Player three comes in with his own vanish, not player one's.
+		Assert.DoesNotContain("plays GokuBlueVanish", Play.LastScreen());
 		Play.EnemyTurn();
 		Assert.Equal("VegetaBlue", Play.Get<ButtonManager_>("ButtonManager_").char_1);
 		Assert.True(Play.Shown("barsP3") && Play.Shown("P1") && Play.Shown("P2") && !Play.Shown("P3"));
@@ -123,6 +124,8 @@ public class TeamTests
 		Play.Get<EnemyAI>("Zamasu").HP.value = 0;
 		Play.Until(() => Play.Host.Stopped, 10);
 		Assert.Contains("level: " + next, Play.Screen.ToString());
+		// The enemy that fell first has vanished, and its death is not played again.
+		Assert.Contains("BlackRose plays BlackRoseVanish", Play.LastScreen());
 		bool open = level == "Level_4" ? MenuButtons.open4 : MenuButtons.open5;
 		Assert.True(open);
 		Assert.Equal(1, PlayerPrefs.GetInt(level == "Level_4" ? "open4" : "open5"));

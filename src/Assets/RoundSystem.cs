@@ -8,7 +8,7 @@ public class RoundSystem : MonoBehaviour {
 	[HideInInspector]
 	public bool rnd1 = true;
 	[HideInInspector]
-	public bool rnd2 = false;
+	public bool rnd2 = true;
 
 	// Player
 	public GameObject Buttons;

@@ -733,7 +733,7 @@ public class ButtonManager_ : MonoBehaviour
 	public virtual void bP3_2()
 	{
 		turn.isRound1 = false;
-		pl_1_anim.Play(Vanish1);
+		pl_1_anim.Play(Vanish3);
 		Invoke("bP", 0.25f);
 	}
 

@@ -713,7 +713,7 @@ public class Player : MonoBehaviour {
 				AOA = false;
 				allowSKL2 = false;
 				
-				EnemyAI_.isHit = false;
+				EnemyAI_.isHit = true;
 				AuraSlider.value = AuraSlider.value - Skill2_AuraInvest;
 				PlayerAnim.Play("TrunksRageAttack3");
 				SFX();
@@ -2533,7 +2533,7 @@ public class Player : MonoBehaviour {
 		Invoke("TrunksRageSKL2Shot", 0.75f);
 		Invoke("TrunksRageSKL2Shot", 0.85f);
 		Invoke("TrunksRageSKL2Shot", 0.95f);
-		Invoke("TrunksRageSKL2Shot", 1.5f);
+		Invoke("TrunksRageSKL2Shot", 1.05f);
 		Invoke("TrunksRageSKL2Shot", 1.15f);
 		Invoke("TrunksRageSKL2Shot", 1.25f);
 		Invoke("TrunksRageSKL2_1", 2);
@@ -2815,7 +2815,7 @@ public class Player : MonoBehaviour {
 	public virtual void VegitoSkl2_3()
 	{
 		Instantiate(TPSound, transform.position, transform.rotation);
-		VegitoHit1_anim.Play("VegitoVanish");
+		VegitoHit2_anim.Play("VegitoVanish");
 		Invoke("VegitoSkl2_4", 0.25f);
 	}
 	

@@ -41,6 +41,7 @@ public class EnemyManager : MonoBehaviour
 
     public bool SaveDead1 = true;
     public bool SaveDead2 = true;
+    public bool SaveWin = true;
 
     public GameObject Canvas;
     public Vector3 Canvas_pos;
@@ -125,8 +126,11 @@ public class EnemyManager : MonoBehaviour
         if (p1Dead == true)
             enemy1_sr.enabled = false;
 
-        if (p1Dead == true && p2Dead == true)
+        if (p1Dead == true && p2Dead == true && SaveWin == true)
+        {
+            SaveWin = false;
             StartCoroutine(Dead());
+        }
     }
 
     public virtual void Change()
